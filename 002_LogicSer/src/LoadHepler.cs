@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class LoadHepler : MonoBehaviour
+{
+
+    private void Start()
+    {
+        gameObject.SetActive(false);
+
+    }
+}

@@ -1,0 +1,17 @@
+using Serializer;
+
+namespace LogicSer {
+    public class ReqAchievementData : ISerializable {
+        public void Serialize(BinaryWriter writer) {
+            
+        }
+
+        public void Deserialize(BinaryReader reader) {
+            
+        }
+
+        public void Detect(BinaryWriter writer) {
+            
+        }
+    }
+}
