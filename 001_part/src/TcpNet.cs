@@ -168,6 +168,7 @@ public class TcpNet
 		socket.BeginReceive(buffer, index, buffer.Length - index, SocketFlags.None, (result) =>
 		{
 			int len = socket.EndReceive(result);
+			if (len == 0) { socket.Close(); lastComponent.ConnectedFailed(); return; } // 对端关闭了连接
 			ReadBuffer(buffer, index + len, out len);
 			ReceiveMsgFromServer(len);
 		}, buffer);

@@ -108,7 +108,7 @@ public class BattleInstance : MonoBehaviour
         }
         
         
-        Vector3 center = curMapInstance.GetCellCenterWorld(x, -y, 0);
+        Vector3 center = curMapInstance.GetCellCenterWorld(new Vector3Int(x, -y, 0));
 
         center.z = 3;
         return center;
@@ -527,7 +527,7 @@ public class BattleInstance : MonoBehaviour
                 {
                     if (selfRole.roleNetBean!=null)
                     {
-                        if (selfRole.roleNetBean.BattleKind.RoleKind == RoleKind.RkPlayer)
+                        if (selfRole.roleNetBean.BattleKind.RoleKind == RoleKind.RoleTypePerson)
                         {
                             Chat.ResChat chatMsg = new Chat.ResChat()
                             {
@@ -813,7 +813,7 @@ public class BattleInstance : MonoBehaviour
         role.transform.localPosition = GetPostionByXY(roleInfo.Location.X, roleInfo.Location.Y);
         role.InitHUD(roleInfo,this);
         // 非初次进入地图的角色出现特效，避免边界更图时出现大量特效
-        if (first==false && roleInfo.BattleKind.RoleKind == RoleKind.RkPlayer)
+        if (first==false && roleInfo.BattleKind.RoleKind == RoleKind.RoleTypePerson)
         {
             SkillHitEffect("瞬息移动", role.transform.localPosition);
         }

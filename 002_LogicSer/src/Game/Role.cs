@@ -272,7 +272,7 @@ namespace Game
                 case RoleKind.RoleTypeMonster:
                     break;
 
-                case RoleKind.RoleTypePlayer:
+                case RoleKind.RoleTypePerson:
                     nameOutLine.enabled = true;
                     bgImage.color = Color.white;
                     guildName.text = info.GuildName;
@@ -365,7 +365,7 @@ namespace Game
                 {
                     switch (roleNetBean.BattleKind.RoleKind)
                     {
-                        case RoleKind.RoleTypePlayer:
+                        case RoleKind.RoleTypePerson:
                             ResourcesLoader.GetSound("杀别人", clip =>
                             {
                                 PlaySound(clip);
@@ -380,7 +380,7 @@ namespace Game
                 {
                     switch (roleNetBean.BattleKind.RoleKind)
                     {
-                        case RoleKind.RoleTypePlayer:
+                        case RoleKind.RoleTypePerson:
                             PlaySound(ResourcesLoader.GetSound("传送地图"));
                             manager.SkillHitEffect("瞬息移动", transform.localPosition);
                             break;

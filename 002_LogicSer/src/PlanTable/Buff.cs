@@ -1,4 +1,3 @@
-using Fibers;
 using System.Collections.Generic;
 using System;
 

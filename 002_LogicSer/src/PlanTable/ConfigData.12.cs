@@ -4,8 +4,6 @@ namespace PlanTable
 {
     partial class ConfigData
     {
-        static public Dictionary<string,Dictionary<int,ConfigBase>> classDataMap;
-
         static public void EquipShow()
         {
             Dictionary<int, ConfigBase> keyConfigMap = new Dictionary<int, ConfigBase>(30);

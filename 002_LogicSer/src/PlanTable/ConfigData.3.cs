@@ -4,8 +4,6 @@ namespace PlanTable
 {
     partial class ConfigData
     {
-        public static Dictionary<string, Dictionary<int, ConfigBase>> classDataMap;
-
         public static void Instance()
         {
             Dictionary<int, ConfigBase> addTo = new Dictionary<int, ConfigBase>(42);

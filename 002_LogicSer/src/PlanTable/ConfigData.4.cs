@@ -5,13 +5,6 @@ namespace PlanTable
     partial class ConfigData
     {
         /// <summary>
-        /// Maps a table name to that table's entries keyed by id. It must be assigned before any
-        /// registration method runs, or the Add calls throw NullReferenceException.
-        /// </summary>
-        public static Dictionary<string, Dictionary<int, ConfigBase>> classDataMap;
-
-
-        /// <summary>
         /// Builds the table and registers it under "SystemUnlock". It runs once only, since a
         /// second call throws ArgumentException on the duplicate key.
         /// </summary>

@@ -5,8 +5,6 @@ namespace PlanTable
 {
     partial class ConfigData
     {
-        public static Dictionary<String, Dictionary<int, ConfigBase>> classDataMap;
-
         public static void EquipSlotStrength()
         {
             var classData = new Dictionary<int, ConfigBase>(50);

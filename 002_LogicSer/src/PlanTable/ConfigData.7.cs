@@ -6,8 +6,6 @@ namespace PlanTable
 {
     partial class ConfigData
     {
-        public static Dictionary<string, Dictionary<int, ConfigBase>> classDataMap = new Dictionary<string, Dictionary<int, ConfigBase>>();
-
         #region 生成文件
 
 

@@ -1,0 +1,7 @@
+//平台
+public enum PlatForm
+{
+    PC,
+    Android,
+    IOS,
+}
