@@ -18,7 +18,7 @@ using Object = UnityEngine.Object;
 public static class Program
 {
     private const string Usage =
-        "commands: click <path> | down|up|exit <path> | type <path> <text> | touch <screenX> <screenY> [path]\n" +
+        "commands: open <path> | click <path> | down|up|exit <path> | type <path> <text> | touch <screenX> <screenY> [path]\n" +
         "          key <KeyCode> | wait <seconds> | show [path] | server|s <line> | quit";
 
     private static Server server;
@@ -99,6 +99,9 @@ public static class Program
             {
                 case "quit":
                     return false;
+                case "open":
+                    Target(rest, go => go.SetActive(true));
+                    break;
                 case "click":
                     Target(rest, go =>
                     {

@@ -8,7 +8,8 @@ public static class Log
 	{
 		if (error.Length > 0)
 		{
-			Errors(val, error);
+			Errors(val);
+			Errors(error);
 		}
 		else
 		{
@@ -31,7 +32,8 @@ public static class Log
 	{
 		if (error.Length > 0)
 		{
-			Debugs(val, error);
+			Debugs(val);
+			Debugs(error);
 		}
 		else
 		{
@@ -52,7 +54,8 @@ public static class Log
 	{
 		if (error.Length > 0)
 		{
-			Warnings(val, error);
+			Warnings(val);
+			Warnings(error);
 		}
 		else
 		{

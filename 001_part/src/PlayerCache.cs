@@ -32,6 +32,10 @@ public static class PlayerCache
 		{
 			value = (double)(float)value;
 		}
+		else if (value is System.Array)
+		{
+			value = value.ToJson(); // 数组存为json文本, 读取时按类型解析
+		}
 
 		var save = new SaveBean()
 		{

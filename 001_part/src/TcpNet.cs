@@ -340,7 +340,7 @@ public class TcpNet
 			}
 		}
 
-		if (offset == totalCount - 1)
+		if (offset == totalCount)
 		{
 			len = 0;
 		}

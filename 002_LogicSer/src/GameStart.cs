@@ -11,6 +11,14 @@ public class GameStart : MonoBehaviour
         var logic = LogicService.GetInstance();
         logic.onConnected = EnterGame;
         logic.net.RegisterErrorMsg(EnterGame);
+        // 每分钟刷新顶部栏的经验和金币效率
+        UIManager.NewRoundTask(60000, _ =>
+        {
+            ServerData.TakeGains(out var exp, out var gold);
+            var top = UIManager.GetUI<TopUI>(UIManager.UIType.TopUI);
+            top.SetExpRateVal(exp);
+            top.SetGoldRateVal(gold);
+        });
     }
 
     // 连上(或重连上)后进入游戏

@@ -56,7 +56,7 @@ public class BattlePage : MonoBehaviour
         EventManager.Singleton.Add(EType.InstanceMapChange, () => {
             var cnf = BattleInstance.GetBattleInstance().curMapCnf;
             if (cnf == null) return;
-            timeInfo.gameObject.SetActive(cnf.EnterTimeLimit > 0);
+            SetTimeInfo(cnf.EnterTimeLimit);
         });
         Utils.Find<Toggle>(transform, "battle/StopBattle").onValueChanged.AddListener((val) => {
             LogicService.GetInstance().net.SendAndListen<LogicSer.ReqPlayerStopBattleLogic, LogicSer.ResPlayerStopBattleLogic>(
@@ -185,8 +185,8 @@ public class BattlePage : MonoBehaviour
                             battle.lastSelectRole = role;
                             ExtentOfTips.Fly("已自动攻击" + kind.RoleName);
                         }, false);
+                        return;
                     }
-                    return;
                 }
                 else if (atkType == 3) {
                     LogicService.GetInstance().net.SendAndListen<LogicSer.ReqSelectTarget, LogicSer.ResSelectTarget>(LogicSer.MsgId.SelectTarget, (req) =>

@@ -78,7 +78,7 @@ public class SceneLoader : MonoBehaviour
 
     private void Update()
     {
-        if (async != null && (int)(async.progress * 100) == 100)
+        if (invoke || async != null && (int)(async.progress * 100) == 100)
         {
             async = null;
             StartCoroutine(WaitTask(0.1f));

@@ -19,6 +19,12 @@ public static class ServerData
 
     public static long diamondCnt => GetItemCountByItemId(2);
 
+    /// <summary>
+    /// 上次 TakeGains 之后获得的经验和金币
+    /// </summary>
+    private static long expGained;
+    private static long goldGained;
+
     public static void SetRoleData(AccountInfo info)
     {
         roleData = info;
@@ -47,6 +53,7 @@ public static class ServerData
     public static void AddExp(int exp, bool flash)
     {
         roleData.CurExp += exp;
+        expGained += exp;
         bool levelUp = false;
         var cnf = roleData.Level.GetConfigById<PlanTable.LvCnf>();
         while (cnf != null && roleData.CurExp >= cnf.upNeed && (roleData.Level + 1).GetConfigById<PlanTable.LvCnf>() != null)
@@ -79,6 +86,10 @@ public static class ServerData
             switch (item.ChangeType)
             {
                 case ChangeType.Add:
+                    if (item.ItemId == 1)
+                    {
+                        goldGained += item.Count;
+                    }
                     if (stuff == null)
                     {
                         package.Add(item);
@@ -106,6 +117,17 @@ public static class ServerData
             top.FlashGold();
             top.FlashDiamond();
         }
+    }
+
+    /// <summary>
+    /// 取走上次以来获得的经验和金币
+    /// </summary>
+    public static void TakeGains(out long exp, out long gold)
+    {
+        exp = expGained;
+        gold = goldGained;
+        expGained = 0;
+        goldGained = 0;
     }
 
     public static long GetItemCountByItemId(int itemId)

@@ -73,6 +73,7 @@ public class TipsManager
         else
         {
             node = floatingMsgList.Dequeue();
+            node.DOKill();
             node.transform.SetAsLastSibling();
             node.gameObject.SetActive(true);
         }

@@ -125,7 +125,6 @@ public class TopUI : MonoBehaviour
         {
             oldLevel = roleData.Level;
             lvCnf = extendOfConfig.GetConfigById<LvCnf>(roleData.Level);
-            return;
         }
 
         expBar.fillAmount = (float) roleData.CurExp / lvCnf.upNeed;

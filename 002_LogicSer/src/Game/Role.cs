@@ -386,6 +386,7 @@ namespace Game
                             break;
                     }
                 }
+                SetSelect(false);
                 manager.PutInRolePool(this);
             }
 
@@ -596,6 +597,7 @@ namespace Game
                                         PlaySound(clip);
                                     });
                                 }, false);
+                                break;
                             }
                         }
                     }
