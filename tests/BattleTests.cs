@@ -171,7 +171,7 @@ public class BattleTests
             };
             int first = left();
             Assert.InRange(first, 27, 29);
-            Assert.Equal(first - 1, left());
+            Assert.InRange(left(), first - 2, first - 1); // 1.1 s by the clock cross one or two whole seconds
         }
         finally
         {

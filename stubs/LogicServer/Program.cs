@@ -11,14 +11,14 @@ namespace LogicServerStandIn
         public static void Main(string[] args)
         {
             Console.OutputEncoding = new UTF8Encoding(false);
-            Console.InputEncoding = new UTF8Encoding(false);
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             string address = args.Length > 0 ? args[0] : File.ReadAllText(Path.Combine(dir, "Resources/setting_p/logicServer.txt")).Trim();
             int port = int.Parse(address.Substring(address.LastIndexOf(':') + 1));
             var server = Server.Start(Path.Combine(dir, "player.json"), port);
             Console.WriteLine($"logic-server stand-in on 127.0.0.1:{port}; 'help' lists the commands");
+            var input = new StreamReader(Console.OpenStandardInput(), new UTF8Encoding(false));
             string line;
-            while ((line = Console.ReadLine()) != null)
+            while ((line = input.ReadLine()) != null)
             {
                 Console.WriteLine(server.Command(line));
             }
