@@ -28,9 +28,16 @@ public class GameFixture : IDisposable
         {
             ("DrugSetting" + i).StoreInUnity(31 + i);
         }
+        server = StartGame();
+        Wait(0.2f);
+    }
+
+    // the stand-in on the setting's port and the scene as the example host builds it, run until the game is entered
+    public static LogicServerStandIn.Server StartGame()
+    {
         string address = Resources.Load<TextAsset>("setting_p/logicServer").text.Trim();
         int port = int.Parse(address.Substring(address.LastIndexOf(':') + 1));
-        server = LogicServerStandIn.Server.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "player.json"), port);
+        var server = LogicServerStandIn.Server.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "player.json"), port);
         var camera = new GameObject("Main Camera");
         camera.tag = "MainCamera";
         camera.AddComponent<Camera>();
@@ -38,7 +45,7 @@ public class GameFixture : IDisposable
         Object.Instantiate(Resources.Load<GameObject>("prefab_p/ui/uiCanvas")).name = "UICanvas";
         new GameObject("Main").AddComponent<GameStart>();
         Player.RunUntil(() => ServerData.GetRoleData() != null, 10);
-        Wait(0.2f);
+        return server;
     }
 
     public void Dispose()

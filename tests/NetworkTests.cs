@@ -3,14 +3,12 @@
 // Unity stand-in's world) start there fresh and meet no other test's.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using LogicSer;
 using LogicServerStandIn;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityStandIn;
 using Xunit;
-using Object = UnityEngine.Object;
 
 public class NetworkTests : IClassFixture<NetworkTests.GameDomain>
 {
@@ -67,16 +65,7 @@ public class NetworkTests : IClassFixture<NetworkTests.GameDomain>
 
         public void Start()
         {
-            string address = Resources.Load<TextAsset>("setting_p/logicServer").text.Trim();
-            int port = int.Parse(address.Substring(address.LastIndexOf(':') + 1));
-            server = Server.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "player.json"), port);
-            var camera = new GameObject("Main Camera");
-            camera.tag = "MainCamera";
-            camera.AddComponent<Camera>();
-            Object.Instantiate(Resources.Load<GameObject>("prefab_p/ui/worldCanvas")).name = "WorldSpaceCanvas";
-            Object.Instantiate(Resources.Load<GameObject>("prefab_p/ui/uiCanvas")).name = "UICanvas";
-            new GameObject("Main").AddComponent<GameStart>();
-            Player.RunUntil(() => ServerData.GetRoleData() != null, 10);
+            server = GameFixture.StartGame();
             Player.Run(0.1f);
         }
 

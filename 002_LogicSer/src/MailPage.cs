@@ -40,15 +40,7 @@ public class MailPage : MonoBehaviour
     {
         load();
         items.CloseAllChild();
-        LogicSer.Mail mail = null;
-        foreach (var m in ServerData.mailBox)
-        {
-            if (m.MailId == uid)
-            {
-                mail = m;
-                break;
-            }
-        }
+        var mail = ServerData.mailBox.Find(m => m.MailId == uid);
         if (mail == null)
         {
             title.text = "";

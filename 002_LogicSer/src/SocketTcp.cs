@@ -112,13 +112,13 @@ public class SocketTcp
         tcp.CloseAll();
     }
 
-    private static T Decode<T>(byte[] bytes) where T : ISerializable, new()
+    public static T Decode<T>(byte[] bytes) where T : ISerializable, new()
     {
         return bytes == null || bytes.Length == 0 ? new T() : new BinaryReader(bytes).ReadStruct<T>();
     }
 
     // 帧: 长度(4 + 数据长度) + 消息id + DES 加密的数据
-    private static byte[] Frame(int msgId, ISerializable msg)
+    public static byte[] Frame(int msgId, ISerializable msg)
     {
         var stream = new System.IO.MemoryStream();
         new BinaryWriter(stream).WriteStruct(msg);

@@ -66,22 +66,10 @@ public class TipsNode : MonoBehaviour
         manager.ReturnNode(this);
     }
 
-    //endTime秒后自动关闭
-    private void CloseAfter(float endTime)
-    {
-        timer = transform.WaitForSeconds(endTime).OnComplete(() =>
-        {
-            timer = null;
-            Close();
-        });
-    }
-
     //虚化遮罩
     public void Mask(float endTime)
     {
-        Open(null, false, false, null, null);
-        masking = true;
-        CloseAfter(endTime);
+        Loading(null, endTime);
     }
 
     //超时关闭后节点可能已被别的窗口复用，此时不关
@@ -90,12 +78,16 @@ public class TipsNode : MonoBehaviour
         if (masking) Close();
     }
 
-    //加载
+    //加载, endTime秒后自动关闭
     public void Loading(string tips, float endTime)
     {
         Open(tips, false, false, null, null);
         masking = true;
-        CloseAfter(endTime);
+        timer = transform.WaitForSeconds(endTime).OnComplete(() =>
+        {
+            timer = null;
+            Close();
+        });
     }
 
     //提示

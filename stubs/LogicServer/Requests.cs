@@ -21,7 +21,7 @@ namespace LogicServerStandIn
 
                 case MsgId.MoveStick:
                 {
-                    var req = Decode<ReqMoveStick>(payload);
+                    var req = SocketTcp.Decode<ReqMoveStick>(payload);
                     player.X += req.X;
                     player.Y += req.Y;
                     if (roles.TryGetValue(a.UUID, out var self))
@@ -33,13 +33,13 @@ namespace LogicServerStandIn
                 }
 
                 case MsgId.SelectTarget:
-                    player.TargetUid = Decode<ReqSelectTarget>(payload).TargetUid;
+                    player.TargetUid = SocketTcp.Decode<ReqSelectTarget>(payload).TargetUid;
                     Send(socket, msgId, new ResSelectTarget());
                     break;
 
                 case MsgId.BattleQuickDrug:
                 {
-                    long uid = Decode<ReqBattleQuickDrug>(payload).ItemUid;
+                    long uid = SocketTcp.Decode<ReqBattleQuickDrug>(payload).ItemUid;
                     var stack = a.Package.Items.Find(i => i.ItemUUID == uid && i.Count > 0)
                                 ?? a.Package.Items.Find(i => i.ItemId == uid && i.Count > 0);
                     if (stack == null)
@@ -53,23 +53,23 @@ namespace LogicServerStandIn
                 }
 
                 case MsgId.GameInstanceEnterMap:
-                    a.MapId = Decode<ReqGameInstanceEnterMap>(payload).CnfMapId;
+                    a.MapId = SocketTcp.Decode<ReqGameInstanceEnterMap>(payload).CnfMapId;
                     roles.Clear();
                     Send(socket, msgId, new ResGameInstanceEnterMap());
                     break;
 
                 case MsgId.PlayerStopBattleLogic:
-                    player.StopBattle = Decode<ReqPlayerStopBattleLogic>(payload).Stop;
+                    player.StopBattle = SocketTcp.Decode<ReqPlayerStopBattleLogic>(payload).Stop;
                     Send(socket, msgId, new ResPlayerStopBattleLogic());
                     break;
 
                 case MsgId.LevelUpSkill:
-                    LevelUpSkill(socket, Decode<ReqLevelUpSkill>(payload).SkillId);
+                    LevelUpSkill(socket, SocketTcp.Decode<ReqLevelUpSkill>(payload).SkillId);
                     break;
 
                 case MsgId.AlterName:
                 {
-                    var req = Decode<ReqAlterName>(payload);
+                    var req = SocketTcp.Decode<ReqAlterName>(payload);
                     if (player.Count(2) < 1000)
                     {
                         SendError(socket, msgId, 1, "元宝不足");
@@ -86,7 +86,7 @@ namespace LogicServerStandIn
                     break;
 
                 case MsgId.ReadMail:
-                    foreach (var id in Decode<ReqReadMail>(payload).MailUidList)
+                    foreach (var id in SocketTcp.Decode<ReqReadMail>(payload).MailUidList)
                     {
                         var mail = player.Mails.Find(m => m.MailId == id);
                         if (mail != null)
@@ -99,14 +99,14 @@ namespace LogicServerStandIn
 
                 case MsgId.DeleteMail:
                 {
-                    var ids = Decode<ReqDeleteMail>(payload).MailUidList;
+                    var ids = SocketTcp.Decode<ReqDeleteMail>(payload).MailUidList;
                     player.Mails.RemoveAll(m => ids.Contains(m.MailId));
                     Send(socket, msgId, new ResDeleteMail());
                     break;
                 }
 
                 case MsgId.TakeRewardMail:
-                    TakeRewardMail(socket, Decode<ReqTakeRewardMail>(payload).MailUidList);
+                    TakeRewardMail(socket, SocketTcp.Decode<ReqTakeRewardMail>(payload).MailUidList);
                     break;
 
                 default:

@@ -4,13 +4,10 @@ using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
 using CommonProtocol;
 using Serializer;
-using BinaryReader = Serializer.BinaryReader;
-using BinaryWriter = Serializer.BinaryWriter;
 
 namespace LogicServerStandIn
 {
@@ -82,7 +79,7 @@ namespace LogicServerStandIn
                     Buffer.BlockCopy(body, 4, payload, 0, payload.Length);
                     if (payload.Length > 0)
                     {
-                        payload = Crypt(des => des.CreateDecryptor(key, iv), payload);
+                        payload = TcpNet.DecryptFromBytes(payload, key, iv);
                     }
                     lock (gate)
                     {
@@ -111,20 +108,9 @@ namespace LogicServerStandIn
             return bytes;
         }
 
-        private static T Decode<T>(byte[] payload) where T : ISerializable, new()
-        {
-            return payload.Length == 0 ? new T() : new BinaryReader(payload).ReadStruct<T>();
-        }
-
         private static void Send(Socket socket, int msgId, ISerializable msg)
         {
-            var stream = new MemoryStream();
-            new BinaryWriter(stream).WriteStruct(msg);
-            byte[] payload = Crypt(des => des.CreateEncryptor(key, iv), stream.ToArray());
-            byte[] frame = new byte[8 + payload.Length];
-            Buffer.BlockCopy(BitConverter.GetBytes(4 + payload.Length), 0, frame, 0, 4);
-            Buffer.BlockCopy(BitConverter.GetBytes(msgId), 0, frame, 4, 4);
-            Buffer.BlockCopy(payload, 0, frame, 8, payload.Length);
+            byte[] frame = SocketTcp.Frame(msgId, msg); // the client's own framing: the same in both directions
             try
             {
                 lock (socket)
@@ -141,14 +127,6 @@ namespace LogicServerStandIn
         private static void SendError(Socket socket, int rpcCode, int level, string info)
         {
             Send(socket, (int)MsgIdCommonProtocol.MsgIdErrorInfo, new ErrorCode { RpcCode = rpcCode, Code = 1, Info = info, Level = level });
-        }
-
-        private static byte[] Crypt(Func<DESCryptoServiceProvider, ICryptoTransform> transform, byte[] bytes)
-        {
-            using (var des = new DESCryptoServiceProvider { Mode = CipherMode.CBC, Padding = PaddingMode.PKCS7 })
-            {
-                return transform(des).TransformFinalBlock(bytes, 0, bytes.Length);
-            }
         }
     }
 }
