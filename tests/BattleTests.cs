@@ -172,6 +172,13 @@ public class BattleTests
             int first = left();
             Assert.InRange(first, 27, 29);
             Assert.InRange(left(), first - 2, first - 1); // 1.1 s by the clock cross one or two whole seconds
+
+            // 世界 allows 15: its countdown replaces the first, which shows nothing more once this one ends
+            game.Server("field 36");
+            int second = left();
+            Assert.InRange(second, 12, 14);
+            Player.Run(14);
+            Assert.InRange(left(), 0, second);
         }
         finally
         {
@@ -545,13 +552,17 @@ public class BattleTests
             game.Server($"dmg {Me} 1 {Me} 1");
             Until(() => Count(31) == small - 2);
             Assert.Equal(strong, Count(33));
-            // under 30% mp the mp drug
+            // under 30% mp one mp drug, though two slots hold it
             long mp = Count(32);
+            "DrugSetting0".StoreInUnity(32);
             game.Server($"dmg {Me} 1 {Me} 0 cost={R(Me).roleNetBean.Mp - R(Me).roleNetBean.MaxMp / 5}");
             Until(() => Count(32) == mp - 1);
+            game.Wait(0.3f);
+            Assert.Equal(mp - 1, Count(32));
         }
         finally
         {
+            "DrugSetting0".StoreInUnity(31);
             // the drugs used come back as the drops of a monster the own role kills
             var back = held.Where(kv => Count(kv.Key) < kv.Value).Select(kv => $"{kv.Key}*{kv.Value - Count(kv.Key)}").ToList();
             if (back.Count > 0)
@@ -564,7 +575,7 @@ public class BattleTests
     }
 
     [Fact]
-    public void BattlePage_StopBattleSaysBoth_ChatOpensOnExitThenUp_NewChatLightsTheDot()
+    public void BattlePage_StopBattleSaysBoth_ChatOpensOnATapNotAfterADrag_NewChatLightsTheDot()
     {
         Toggle stop = game.Find(Page + "StopBattle").GetComponent<Toggle>();
         Transform dot = null;
@@ -579,11 +590,12 @@ public class BattleTests
             EventManager.Singleton.Invoke(EType.NewChat);
             dot = game.Find("UICanvas/BattlePage/chatBtn").transform.Find("red dot");
             Assert.True(dot.gameObject.activeSelf);
-            // a press (down then up) does not open it; leaving the button, then up, does
-            game.Click("UICanvas/BattlePage/chatBtn");
+            // a drag then up does not open it; after leaving the button a tap does
+            game.Pointer("UICanvas/BattlePage/chatBtn", EventTriggerType.Drag);
+            game.Pointer("UICanvas/BattlePage/chatBtn", EventTriggerType.PointerUp);
             Assert.False(chatPage.activeSelf);
             game.Pointer("UICanvas/BattlePage/chatBtn", EventTriggerType.PointerExit);
-            game.Pointer("UICanvas/BattlePage/chatBtn", EventTriggerType.PointerUp);
+            game.Click("UICanvas/BattlePage/chatBtn");
             Assert.True(chatPage.activeSelf && !dot.gameObject.activeSelf);
             // no dot while the page is open
             EventManager.Singleton.Invoke(EType.NewChat);

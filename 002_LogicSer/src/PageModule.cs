@@ -18,7 +18,7 @@ public class BattlePage : MonoBehaviour
         Toggle battleToggle = Utils.Find<Toggle>(UIManager.GetInstance().btnGroup, "battleBtn");
 
         //开启拖拽
-        chatFloatBtn.OnEvent(EventTriggerType.PointerDown, (_) =>
+        chatFloatBtn.OnEvent(EventTriggerType.Drag, (_) =>
         {
             chatFloatBtn.localPosition = transform.CurClickPosition(true);
             drag = true;
@@ -100,15 +100,17 @@ public class BattlePage : MonoBehaviour
     }
 
     Text timeInfo;
+    Tween timeTween;
     public void SetTimeInfo(int sec)
     {
+        timeTween?.Kill();
         if (sec > 0)
         {
             timeInfo.gameObject.SetActive(true);
             long nowSec = UtilsExtend.CurTimeOfSeconds();
 
             //节约优化 只在倒计时的时候进行服务器时间检查
-            timeInfo.transform.WaitForSeconds(sec).OnUpdate(() =>
+            timeTween = timeInfo.transform.WaitForSeconds(sec).OnUpdate(() =>
             {
                 long newNowSec = UtilsExtend.CurTimeOfSeconds();
                 if (nowSec == newNowSec)

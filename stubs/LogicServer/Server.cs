@@ -90,6 +90,13 @@ namespace LogicServerStandIn
             catch (Exception e) when (e is IOException || e is SocketException || e is ObjectDisposedException)
             {
                 socket.Close();
+                lock (gate)
+                {
+                    if (client == socket)
+                    {
+                        client = null;
+                    }
+                }
             }
         }
 

@@ -7,6 +7,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Threading;
 using DG.Tweening;
 using UnityEngine;
@@ -126,23 +127,35 @@ namespace UnityStandIn
         }
 
         // "Root/child/grandchild" from the scene roots; else the first active object whose path ends with "/" + path.
+        // A part may end with [i]: the i-th object of that name there, counting from 0 as GetChild does.
         public static GameObject Find(string path)
         {
-            string[] parts = path.Split(new[] { '/' }, 2);
+            string[] parts = path.Split('/');
             foreach (GameObject g in objects.ToArray())
-                if (!g.destroyed && g.transform.parent == null && g.name == parts[0])
-                {
-                    Transform t = parts.Length == 1 ? g.transform : g.transform.Find(parts[1]);
-                    if (t != null)
-                        return t.gameObject;
-                }
+                if (!g.destroyed && Ends(g.transform, parts, parts.Length - 1, true))
+                    return g;
             foreach (GameObject g in objects.ToArray())
-                if (!g.destroyed && g.activeInHierarchy && PathOf(g.transform).EndsWith("/" + path))
+                if (!g.destroyed && g.activeInHierarchy && Ends(g.transform, parts, parts.Length - 1, false))
                     return g;
             return null;
         }
 
-        static string PathOf(Transform t) => t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
+        // Whether parts[0..i] name t and its parents (up to a scene root when rooted).
+        static bool Ends(Transform t, string[] parts, int i, bool rooted)
+        {
+            if (i < 0)
+                return !rooted || t == null;
+            Match m = Regex.Match(parts[i], @"^(.*)\[(\d+)\]$");
+            string name = m.Success ? m.Groups[1].Value : parts[i];
+            if (t == null || t.name != name)
+                return false;
+            IEnumerable<Transform> same = t.parent == null
+                ? objects.Where(g => !g.destroyed && g.transform.parent == null).Select(g => g.transform)
+                : Enumerable.Range(0, t.parent.childCount).Select(t.parent.GetChild);
+            if (m.Success && same.Where(k => k.name == name).ToList().IndexOf(t) != int.Parse(m.Groups[2].Value))
+                return false;
+            return Ends(t.parent, parts, i - 1, rooted);
+        }
 
         // Raises the event on the first object from target up to the root that handles it: an EventTrigger entry
         // of that type or, for PointerClick, an enabled Button (onClick, if interactable) or Toggle (isOn flips).

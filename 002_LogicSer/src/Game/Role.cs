@@ -534,6 +534,7 @@ namespace Game
                                         PlaySound(clip);
                                     });
                                 }, false);
+                                break;
                             }
                         }
                     }
