@@ -130,7 +130,7 @@ namespace UnityStandIn
         // A part may end with [i]: the i-th object of that name there, counting from 0 as GetChild does.
         public static GameObject Find(string path)
         {
-            string[] parts = path.Split('/');
+            Match[] parts = path.Split('/').Select(p => Regex.Match(p, @"^(.*?)(?:\[(\d+)\])?$")).ToArray();
             foreach (GameObject g in objects.ToArray())
                 if (!g.destroyed && Ends(g.transform, parts, parts.Length - 1, true))
                     return g;
@@ -140,19 +140,18 @@ namespace UnityStandIn
             return null;
         }
 
-        // Whether parts[0..i] name t and its parents (up to a scene root when rooted).
-        static bool Ends(Transform t, string[] parts, int i, bool rooted)
+        // Whether parts[0..i] (a name and its optional index) name t and its parents (up to a scene root when rooted).
+        static bool Ends(Transform t, Match[] parts, int i, bool rooted)
         {
             if (i < 0)
                 return !rooted || t == null;
-            Match m = Regex.Match(parts[i], @"^(.*)\[(\d+)\]$");
-            string name = m.Success ? m.Groups[1].Value : parts[i];
+            string name = parts[i].Groups[1].Value;
             if (t == null || t.name != name)
                 return false;
             IEnumerable<Transform> same = t.parent == null
                 ? objects.Where(g => !g.destroyed && g.transform.parent == null).Select(g => g.transform)
                 : Enumerable.Range(0, t.parent.childCount).Select(t.parent.GetChild);
-            if (m.Success && same.Where(k => k.name == name).ToList().IndexOf(t) != int.Parse(m.Groups[2].Value))
+            if (parts[i].Groups[2].Success && same.Where(k => k.name == name).ToList().IndexOf(t) != int.Parse(parts[i].Groups[2].Value))
                 return false;
             return Ends(t.parent, parts, i - 1, rooted);
         }
