@@ -429,6 +429,29 @@ public class BattleTests
             Assert.True(mark.activeSelf);
             game.server.Command("moveerror");
             Until(() => !mark.activeSelf);
+
+            // a second tap while walking: the first way stops, the second goes on alone, a step every 0.6 s
+            game.Wait(2);
+            Place(3, 4);
+            me = R(Me);
+            Touch(6, 2);
+            Until(() => me.roleNetBean.Location.X == 4);
+            var was = (me.roleNetBean.Location.X, me.roleNetBean.Location.Y);
+            var stepped = new List<float>();
+            Touch(3, 6);
+            Until(() =>
+            {
+                var now = (me.roleNetBean.Location.X, me.roleNetBean.Location.Y);
+                if (now != was)
+                {
+                    was = now;
+                    stepped.Add(Time.time);
+                }
+                return now == (3, 6) && !mark.activeSelf;
+            }, 10);
+            game.Wait(1);
+            Assert.Equal((3, 6), (me.roleNetBean.Location.X, me.roleNetBean.Location.Y));
+            Assert.All(stepped.Zip(stepped.Skip(1), (a, b) => b - a), gap => Assert.True(gap > 0.5f));
         }
         finally
         {

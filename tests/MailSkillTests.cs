@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Linq;
 using LogicSer;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using UnityStandIn;
 using Xunit;
@@ -193,6 +194,17 @@ public class MailSkillTests : IDisposable
         Assert.True(rows.GetChild(count).gameObject.activeSelf);
         Assert.Equal("新邮件", Text(rows.GetChild(count), "Title"));
         Assert.False(rows.GetChild(count).Find("taked").gameObject.activeSelf);
+
+        // a copy of the page, destroyed as by a new scene, is not refreshed by the next mail:
+        // none of its rows comes on, and no new row of it stands alone as a root
+        GameObject copy = UnityEngine.Object.Instantiate(game.Find(Box));
+        Transform copyRows = copy.transform.Find("MailBox/Viewport/Content");
+        UnityEngine.Object.Destroy(copy);
+        Func<(int, int)> shown = () => (copyRows.Cast<Transform>().Count(r => r.gameObject.activeSelf),
+            SceneManager.GetActiveScene().GetRootGameObjects().Length);
+        var before = shown();
+        Push("又一封 刚到");
+        Assert.Equal(before, shown());
     }
 
     // one mail alone in the box: its row and the red dots of 删除已读 (may be deleted) and 全部领取 (may be taken)

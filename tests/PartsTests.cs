@@ -64,6 +64,7 @@ public class PartsTests
             TcpNet net = TcpNet.NewInstance("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port, go.transform, () => connected = true);
             net.RegistFunc(1, bytes => got.Add("1:" + Encoding.UTF8.GetString(bytes)));
             net.RegistFunc(2, bytes => got.Add("2:" + Encoding.UTF8.GetString(bytes)));
+            net.RegistFunc(3); // registered with no handler: its frames are passed over
             net.OnDisconnected(() => lost++);
             byte[] a = Frame(1, "甲"), d = Frame(2, null), e = Frame(1, "丁");
             byte[] heartbeat = { 4, 0, 0, 0, 10, 0, 0, 0 };
@@ -75,7 +76,7 @@ public class PartsTests
                     var writes = new[]
                     {
                         a.Take(1), a.Skip(1).Take(5), a.Skip(6), // one frame over three reads
-                        Frame(2, "乙").Concat(heartbeat).Concat(Frame(1, "丙")).Concat(d.Take(1)), // frames and a byte of the next
+                        Frame(2, "乙").Concat(heartbeat).Concat(Frame(3, "空")).Concat(Frame(1, "丙")).Concat(d.Take(1)), // frames and a byte of the next
                         d.Skip(1).Concat(e.Take(9)), e.Skip(9),
                     };
                     foreach (var bytes in writes)
@@ -355,11 +356,11 @@ public class PartsTests
         var a = new LogicSer.Attribute { Hpmax = 101, Mpmax = 50, Atkmin = 3, Critical = 5, Hit = 9 };
         a.Rate(0.5f);
         Assert.Equal((50, 25, 1, 2, 9), (a.Hpmax, a.Mpmax, a.Atkmin, a.Critical, a.Hit));
-        a.Add(new LogicSer.Attribute { Hpmax = 10, Defmax = 4, Hit = 100 });
-        Assert.Equal((60, 4, 9), (a.Hpmax, a.Defmax, a.Hit)); // Hit is not added by object
+        a.Add(new LogicSer.Attribute { Hpmax = 10, Defmax = 4, Hit = 100, Luck = 1, AtkSpeed = 2, ExpUp = 3 });
+        Assert.Equal((60, 4, 109, 1, 2, 3), (a.Hpmax, a.Defmax, a.Hit, a.Luck, a.AtkSpeed, a.ExpUp));
         a.Add("1#5", "11#2", "14#3");
         a.Add(10, 7);
-        Assert.Equal((65, 11, 3, 7), (a.Hpmax, a.Hit, a.ExpUp, a.CriticalDmg));
+        Assert.Equal((65, 111, 6, 7), (a.Hpmax, a.Hit, a.ExpUp, a.CriticalDmg));
         Assert.Equal((3, 7), "3#7".SplitAttribute());
 
         var drug = extendOfConfig.GetConfigById<PlanTable.Item>(31);
@@ -542,6 +543,13 @@ public class PartsGameTests
             Assert.Equal(made, HitTexts(true).Count); // one of the put-back texts
             Assert.Equal("-4", HitTexts()[0].text);
             Assert.Equal(Color.red, HitTexts()[0].color);
+
+            // the put-back texts destroyed (as by a new scene): a new one shows
+            Player.Run(0.9f);
+            HitTexts(true).ForEach(t => Object.Destroy(t.gameObject));
+            game.server.Command("dmg 10001 1 9901 5");
+            Assert.True(Player.RunUntil(() => HitTexts().Count == 1, 5));
+            Assert.Equal("-5", HitTexts()[0].text);
         }
         finally
         {
@@ -585,6 +593,7 @@ public class PartsGameTests
         {
             Player.KeyDown(KeyCode.Escape);
             Player.Frame(0.02f);
+            Player.Frame(0.02f); // held: still once
             Player.KeyUp(KeyCode.Escape);
             Player.Frame(0.02f);
         }

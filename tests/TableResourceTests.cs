@@ -1,6 +1,6 @@
 // Tables and resources (issue 4): the PlanTable rows through ConfigManager and extendOfConfig, and ResourcesLoader's loads
-// over the shipped Resources folder. ResourcesLoader caches by path whatever the type, so these tests load only paths
-// the game loads as the same type, or keys nobody else uses (the folder sound_p/skill).
+// over the shipped Resources folder. ResourcesLoader caches one load a path (another type loads it again), so these tests
+// load only paths the game loads as the same type, or keys nobody else uses (the folder sound_p/skill).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -58,6 +58,8 @@ public class TableResourceTests : IDisposable
         Assert.Equal(magics.Count, magics.Select(m => m.Id).Distinct().Count());
         Assert.Equal(new[] { 0, 1, 2, 3, 4 }, ConfigManager.GetConfigList<Monster>().Select(m => m.MonLevel).OrderBy(l => l));
         Assert.Null(ConfigManager.GetConfigList<ConfigBase>());
+        // every bestiary tier gives some of each attribute it names
+        Assert.DoesNotContain(ConfigManager.GetConfigList<TujianShow>(), t => t.RewardAttribute.Any(a => a.SplitAttribute().Item2 <= 0));
 
         ConfigManager manager = ConfigManager.GetInstance();
         Assert.Same(manager, ConfigManager.GetInstance());

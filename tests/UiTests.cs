@@ -219,21 +219,30 @@ public class UiTests
         Until(() => role.Name == name);
         Assert.StartsWith(name + "  Lv.", game.Text(NameVal));
 
-        // the player starts with 3000: 1000 left is not enough for a third
-        if (ServerData.diamondCnt <= 1000)
+        // the player starts with 3000: the 1000 left pays for a third, and none left is not enough for a fourth
+        long back = 0;
+        if (ServerData.diamondCnt == 1000)
         {
+            TypeAndConfirm(OpenRename(), "小红");
+            Until(() => role.Name == "小红");
             window = OpenRename();
-            TypeAndConfirm(window, "小红");
+            TypeAndConfirm(window, name);
             Assert.Contains("元宝不足", game.FloatTexts());
             Click(window.Find("window/cancel"));
+            Assert.Equal("小红", role.Name);
+            back = 1000; // for the name back, after the mail
         }
-        Assert.Equal(name, role.Name);
 
         // give the diamonds back through a mail
-        string mail = game.Server("mail 退还元宝 2*" + (diamonds - ServerData.diamondCnt)).Split(' ')[1];
+        string mail = game.Server("mail 退还元宝 2*" + (diamonds + back - ServerData.diamondCnt)).Split(' ')[1];
         LogicService.GetInstance().TakeMailReward(_ => { }, new[] { mail });
         LogicService.GetInstance().DeleteMail(_ => ServerData.DeleteMail(mail), new[] { mail });
-        Until(() => ServerData.diamondCnt == diamonds && !ServerData.mailBox.Exists(m => m.MailId == mail));
+        Until(() => ServerData.diamondCnt == diamonds + back && !ServerData.mailBox.Exists(m => m.MailId == mail));
+        if (back > 0)
+        {
+            TypeAndConfirm(OpenRename(), name);
+            Until(() => role.Name == name && ServerData.diamondCnt == diamonds);
+        }
     }
 
     private static List<LogicSer.Item> Items(params int[] idCount)

@@ -19,9 +19,10 @@ public class FlyText : MonoBehaviour
 			return null;
 		}
 
-		if (textPool.Count > 0)
+		while (textPool.Count > 0)
 		{
 			Text text = textPool.Dequeue();
+			if (text == null) continue; // 换场景时已随父节点销毁
 			text.gameObject.SetActive(true);
 			text.transform.SetParent(parent);
 

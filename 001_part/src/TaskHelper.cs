@@ -126,7 +126,7 @@ public class TaskHelper : MonoBehaviour
 			}
 		}
 
-		if (Input.GetKey(KeyCode.Escape))
+		if (Input.GetKeyDown(KeyCode.Escape))
 		{
 			escapeAction?.Invoke();
 		}

@@ -107,6 +107,7 @@ public class TcpNet
 	/// </summary>
 	public void CloseAll()
 	{
+		heartBeat?.Abort();
 		if (socket != null)
 		{
 			try
@@ -167,8 +168,9 @@ public class TcpNet
 		if (socket == null) return;
 		socket.BeginReceive(buffer, index, buffer.Length - index, SocketFlags.None, (result) =>
 		{
-			int len = socket.EndReceive(result);
-			if (len == 0) { socket.Close(); lastComponent.ConnectedFailed(); return; } // 对端关闭了连接
+			int len;
+			try { len = socket.EndReceive(result); } catch (Exception) { len = 0; } // 连接被重置
+			if (len == 0) { socket?.Close(); lastComponent.ConnectedFailed(); return; } // 对端关闭了连接
 			ReadBuffer(buffer, index + len, out len);
 			ReceiveMsgFromServer(len);
 		}, buffer);
@@ -289,7 +291,7 @@ public class TcpNet
 				{
 					if (invokeFuncPool.ContainsKey(data.MsgId))
 					{
-						invokeFuncPool[data.MsgId].Invoke(data.data);
+						invokeFuncPool[data.MsgId]?.Invoke(data.data);
 					}
 					else
 					{

@@ -300,7 +300,7 @@ public class BattleInstance : MonoBehaviour
             startPoint.y += UnityEngine.Random.Range(0.1f, 0.4f);
             img.transform.position = startPoint;
 
-            var path = UtilsExtend.DrawCurve(endPoint,endPoint);
+            var path = UtilsExtend.DrawCurve(startPoint,endPoint);
             img.transform.DOPath(path, 0.5f).SetDelay( 0.5f).OnComplete(() =>
             {
                 putInFlyPool(img.transform);
@@ -1082,10 +1082,12 @@ public class BattleInstance : MonoBehaviour
         PositionMark.FlashPosition();
         
         pathsFind = FindPath(new Vector2Int(rolePos.x,rolePos.y),new Vector2Int(tileMapCenter.x,tileMapCenter.y));
+        moveChain++;
         TryMove();
     }
 
     private Queue<Vector2Int> pathsFind;
+    private int moveChain; // 每次点击开始新的移动，旧的移动在下一步前停止
     void TryMove()
     {
         if (pathsFind == null || pathsFind.Count == 0)
@@ -1101,6 +1103,7 @@ public class BattleInstance : MonoBehaviour
             return;
         }
         SpawnRole roleNetBean = role.roleNetBean;
+        int chain = moveChain;
         Vector2Int nowRolePos = new Vector2Int(roleNetBean.Location.X,-roleNetBean.Location.Y);
         
         Vector2Int p = pathsFind.Dequeue() - nowRolePos;// 移动前进一格
@@ -1122,7 +1125,7 @@ public class BattleInstance : MonoBehaviour
                 PositionMark.FlashPosition();
                 UIManager.NewTask(300,() =>
                 {
-                    TryMove();
+                    if (chain == moveChain) TryMove();
                 });
             });
             

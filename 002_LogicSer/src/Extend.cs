@@ -247,6 +247,10 @@ public static class Extend
         attribute.DmgDesc += add.DmgDesc;
         attribute.CriticalDmg += add.CriticalDmg;
         attribute.Critical += add.Critical;
+        attribute.Hit += add.Hit;
+        attribute.Luck += add.Luck;
+        attribute.AtkSpeed += add.AtkSpeed;
+        attribute.ExpUp += add.ExpUp;
     }
 
     public static void Add(this LogicSer.Attribute t, params string[] strs)

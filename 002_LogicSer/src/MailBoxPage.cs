@@ -23,6 +23,12 @@ public class MailBoxPage : MonoBehaviour
         EventManager.Singleton.Add(EType.Mail_StateChanged, OnMailStateChanged);
     }
 
+    void OnDestroy()
+    {
+        EventManager.Singleton.Remove(EType.NewMail_Received, OnNewMailReceived);
+        EventManager.Singleton.Remove(EType.Mail_StateChanged, OnMailStateChanged);
+    }
+
     void OnEnable()
     {
         //打开界面获取邮件列表

@@ -136,6 +136,7 @@ public class BattlePage : MonoBehaviour
         EventManager.Singleton.Add(EType.InstanceMapChange, () => {
             var maptype = BattleInstance.GetBattleInstance().curMapCnf?.Kind;
             atkType = 1;
+            Utils.Find<Toggle>(listGroup, "btn1").isOn = true;
             if (maptype == 1)
             {
                 listGroup.gameObject.SetActive(false);

@@ -99,7 +99,7 @@ public static class ResourcesLoader
     public static T Load<T>(string path, Action<T> call = null, bool store = true) where T : UnityEngine.Object
     {
         object result;
-        if (!prefabsCache.ContainsKey(path))
+        if (!(prefabsCache.GetValue(path) is T))
         {
             result = (T)ILRuntimeAdapter.HUResources.Load<T>(path);
             if (result == null) {
@@ -107,7 +107,7 @@ public static class ResourcesLoader
                 return default(T);
             }
             if (store)
-                prefabsCache.Add(path, result);
+                prefabsCache[path] = result;
         }
         else
         {
@@ -121,7 +121,7 @@ public static class ResourcesLoader
     public static bool LoadAll<T>(string path, Action<T[]> call, bool sort = false,bool store = true) where T : UnityEngine.Object
     {
         object result;
-        if (!prefabsCache.ContainsKey(path))
+        if (!(prefabsCache.GetValue(path) is T[]))
         {
             T[] ts = (T[])ILRuntimeAdapter.HUResources.LoadAll<T>(path);
             if (ts == null || ts.Length == 0)
@@ -162,7 +162,7 @@ public static class ResourcesLoader
                 ts = tts;
             }
             if (store)
-                prefabsCache.Add(path, ts);
+                prefabsCache[path] = ts;
 
             result = ts;
         }
@@ -182,7 +182,7 @@ public static class ResourcesLoader
     public static T[] LoadAll<T>(string path, bool sort = false, bool store = true) where T : UnityEngine.Object
     {
         object result;
-        if(!prefabsCache.ContainsKey(path))
+        if(!(prefabsCache.GetValue(path) is T[]))
         {
             T[] ts = (T[])ILRuntimeAdapter.HUResources.LoadAll<T>(path);
             if(ts == null || ts.Length == 0)
@@ -223,7 +223,7 @@ public static class ResourcesLoader
                 ts = tts;
             }
             if (store)
-                prefabsCache.Add(path, ts);
+                prefabsCache[path] = ts;
 
             result =ts;
         }

@@ -48,7 +48,7 @@ public class SceneLoader : MonoBehaviour
     {
         curLoadSceneName = sceneName;
         curAction = action;
-        SceneManager.sceneLoaded += loadedLevelEve;
+        SceneManager.sceneLoaded += loadedNameEve;
         yield return new WaitForEndOfFrame();
         async = SceneManager.LoadSceneAsync(sceneName);
         yield return async;
@@ -92,6 +92,7 @@ public class SceneLoader : MonoBehaviour
         curAction?.Invoke();
         curAction = null;
         SceneManager.sceneLoaded -= loadedNameEve;
+        SceneManager.sceneLoaded -= loadedLevelEve;
     }
 
     #endregion

@@ -59,7 +59,7 @@ public class TopUI : MonoBehaviour
                     return false;
                 }
 
-                if (ServerData.diamondCnt <= 1000)
+                if (ServerData.diamondCnt < 1000)
                 {
                     "元宝不足".Fly();
                     return false;

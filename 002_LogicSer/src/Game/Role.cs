@@ -243,7 +243,7 @@ namespace Game
                     SetRoleName(conf.Name.replaceAllDigt());
                     guildName.text = !string.IsNullOrEmpty(info.SummonPersonName) ? info.SummonPersonName.ColorText("green") ?? "" : "";
                 }
-                else if (role.BattleKind == null)
+                else
                 {
                     SetRoleName("未知怪物");
                 }
@@ -558,7 +558,7 @@ namespace Game
                 {
                     if (Vector2.Distance(transform.localPosition, mine.transform.localPosition) <= 7)
                     {
-                        var kind = extendOfConfig.GetConfigById<PlanTable.Monster>(roleNetBean.BattleKind.MonId);
+                        var kind = extendOfConfig.GetConfigById<PlanTable.Monster>(roleNetBean?.BattleKind.MonId ?? 0);
                         if (kind != null) ResourcesLoader.GetSound("mon/" + kind.DcSound, clip => PlaySound(clip));
                     }
                 }
@@ -703,7 +703,7 @@ namespace Game
             }
             if (roleNetBean == null || roleNetBean.BattleKind.RoleKind == RoleKind.RoleTypeMonster)
             {
-                var kind = extendOfConfig.GetConfigById<PlanTable.Monster>(roleNetBean.BattleKind.MonId);
+                var kind = extendOfConfig.GetConfigById<PlanTable.Monster>(roleNetBean?.BattleKind.MonId ?? 0);
                 if (kind == null)
                 {
                     ResourcesLoader.GetSound("skill/12011", clip => PlaySound(clip));
