@@ -28,12 +28,12 @@ public static class Log
 		}
 	}
 
-	public static void Debug(this object val, params object[] error)
+	public static void Debug(this object val, params object[] values)
 	{
-		if (error.Length > 0)
+		if (values.Length > 0)
 		{
 			Debugs(val);
-			Debugs(error);
+			Debugs(values);
 		}
 		else
 		{
@@ -50,12 +50,12 @@ public static class Log
 			}
 	}
 
-	public static void Warning(this object val, params object[] error)
+	public static void Warning(this object val, params object[] values)
 	{
-		if (error.Length > 0)
+		if (values.Length > 0)
 		{
 			Warnings(val);
-			Warnings(error);
+			Warnings(values);
 		}
 		else
 		{

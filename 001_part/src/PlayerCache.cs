@@ -53,8 +53,8 @@ public static class PlayerCache
 	static System.Type typeFloatArray = typeof(float[]);
 	static System.Type typeDouble = typeof(double);
 	static System.Type typeDoubleArray = typeof(double[]);
-	static System.Type typeBytes = typeof(byte);
-	static System.Type typeBytesArray = typeof(byte[]);
+	static System.Type typeByte = typeof(byte);
+	static System.Type typeByteArray = typeof(byte[]);
 
 	/// <summary>
 	/// 通过key 获取数据 对获取的类型需要做出相应的读取
@@ -89,7 +89,7 @@ public static class PlayerCache
 				return (T)(object)l;
 			}
 
-			if (type == typeBytes)
+			if (type == typeByte)
 			{
 				_ = byte.TryParse(data.Data.ToString(), out var b);
 				return (T)(object)b;
@@ -130,7 +130,7 @@ public static class PlayerCache
 				return (T)(object)d;
 			}
 
-			if (type == typeBytesArray)
+			if (type == typeByteArray)
 			{
 				var d = UtilsExtend.DecodeJson<byte[]>(data.Data.ToString());
 				return (T)(object)d;

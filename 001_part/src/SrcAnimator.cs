@@ -98,7 +98,7 @@ public class SrcAnimator : MonoBehaviour
     {//设置速度
         // speed is the number of FixedUpdate steps per sprite: secFrame 10 gives 5 steps, which at
         // 50 fixed steps per second shows 10 sprites per second.
-        speed = 50 / (float)secFrame;
+        speed = 50 / secFrame;
         return this;
     }
     int curFrame;

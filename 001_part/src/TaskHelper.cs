@@ -38,7 +38,7 @@ public class TaskHelper : MonoBehaviour
 	{
 		public Action<GameTaskCell> call;
 
-		public float lastInvokeMills;
+		public float nextInvokeTime;
 		public float invokeGap;
 		public bool end;
 		public bool roundTask;
@@ -54,7 +54,7 @@ public class TaskHelper : MonoBehaviour
 	{
 		key++;
 		GameTaskCell task = new GameTaskCell();
-		task.lastInvokeMills = Time.realtimeSinceStartup + waitMills / 1000f;
+		task.nextInvokeTime = Time.realtimeSinceStartup + waitMills / 1000f;
 		task.call = (_) =>
 		{
 			call();
@@ -74,7 +74,7 @@ public class TaskHelper : MonoBehaviour
 	{
 		key++;
 		GameTaskCell task = new GameTaskCell();
-		task.lastInvokeMills = Time.realtimeSinceStartup + gap / 1000f;
+		task.nextInvokeTime = Time.realtimeSinceStartup + gap / 1000f;
 		task.invokeGap = gap / 1000f;
 		task.call = call;
 		task.roundTask = true;
@@ -111,12 +111,12 @@ public class TaskHelper : MonoBehaviour
 				{
 					roundTask.TryRemove(task.uid, out _);
 				}
-				else if (Time.realtimeSinceStartup >= task.lastInvokeMills)
+				else if (Time.realtimeSinceStartup >= task.nextInvokeTime)
 				{
 					task.call(task);
 					if (task.roundTask)
 					{
-						task.lastInvokeMills = Time.realtimeSinceStartup + task.invokeGap;
+						task.nextInvokeTime = Time.realtimeSinceStartup + task.invokeGap;
 					}
 					else
 					{

@@ -77,7 +77,7 @@ public class TcpNet
 	/// <summary>
 	/// 重连
 	/// </summary>
-	public void Reconnect(Action connted = null)
+	public void Reconnect(Action connected = null)
 	{
 		if (socket != null && socket.Connected)
 		{
@@ -91,13 +91,13 @@ public class TcpNet
 		{
 			while (true)
 			{
-				CheckHearBeat();
+				CheckHeartBeat();
 			}
 		});
 		lastComponent = obj.gameObject.AddComponent<Updater>();
 		lastComponent.SetTcp(this);
 		OnDisconnected(disEvent);
-		ConnectToServer(connted);
+		ConnectToServer(connected);
 		heartBeat.IsBackground = true;
 		heartBeat.Start();
 	}
@@ -149,7 +149,7 @@ public class TcpNet
 		{
 			while (true)
 			{
-				tcp.CheckHearBeat();
+				tcp.CheckHeartBeat();
 			}
 		});
 		tcp.heartBeat.IsBackground = true;
@@ -228,7 +228,7 @@ public class TcpNet
 	/// <summary>
 	/// 心跳包 保证连接的稳定
 	/// </summary>
-	private void CheckHearBeat()
+	private void CheckHeartBeat()
 	{
 		Thread.Sleep(15000);
 
@@ -318,7 +318,7 @@ public class TcpNet
 			}
 
 			Buffer.BlockCopy(newBuffer, offset, dataLen, 0, TCPDataLen);
-			var messageSize = BytesToIntBigEnd(dataLen);
+			var messageSize = BytesToIntLittleEnd(dataLen);
 
 			if (messageSize >= TCPMsgIdLen && messageSize <= newBuffer.Length - TCPDataLen)
 			{
@@ -328,7 +328,7 @@ public class TcpNet
 				}
 
 				Buffer.BlockCopy(newBuffer, offset + TCPDataLen, msgIdLen, 0, TCPMsgIdLen);
-				var msgId = BytesToIntBigEnd(msgIdLen);
+				var msgId = BytesToIntLittleEnd(msgIdLen);
 
 				var tmpbytes = new byte[messageSize - TCPMsgIdLen];
 				Buffer.BlockCopy(newBuffer, TCPMsgIdLen + offset + TCPDataLen, tmpbytes, 0, tmpbytes.Length);
@@ -378,12 +378,12 @@ public class TcpNet
 	}
 
 
-	public static byte[] IntoBytesBigEnd(int num)
+	public static byte[] IntoBytesLittleEnd(int num)
 	{
 		return BitConverter.GetBytes(num);
 	}
 
-	public static int BytesToIntBigEnd(byte[] data)
+	public static int BytesToIntLittleEnd(byte[] data)
 	{
 		return BitConverter.ToInt32(data, 0);
 	}
