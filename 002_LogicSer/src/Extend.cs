@@ -15,22 +15,22 @@ public static class Extend
 
     public static void Btn(this Transform obj, Action action, bool needAnimation = true) => AddBtnEvent(obj, action, needAnimation);
 
-    public static void AddBtnEvent(Transform btnTans, Action event_, bool needAnimation = true) => AddBtnEvent(btnTans.gameObject, event_, needAnimation);
+    public static void AddBtnEvent(Transform btnTrans, Action event_, bool needAnimation = true) => AddBtnEvent(btnTrans.gameObject, event_, needAnimation);
 
     static Vector3 clickPunchScale = Vector3.one * 0.1f;
     /// <summary>
     /// 添加UI点击事件
     /// </summary>
-    /// <param name="btnTans"></param>
+    /// <param name="btnObj"></param>
     /// <param name="event_"></param>
     /// <param name="needAnimation"></param>
-    static void AddBtnEvent(GameObject btnTans, Action event_, bool needAnimation)
+    static void AddBtnEvent(GameObject btnObj, Action event_, bool needAnimation)
     {
         Button.ButtonClickedEvent onClick = new Button.ButtonClickedEvent();//声名点击事件
-        Button btn = btnTans.GetComponent<Button>();
+        Button btn = btnObj.GetComponent<Button>();
         if(btn == null)
         {
-            btn = btnTans.AddComponent<Button>();
+            btn = btnObj.AddComponent<Button>();
         }
         if (event_ == null)
         {
@@ -40,12 +40,12 @@ public static class Extend
         btn.enabled = true;
         onClick.AddListener(delegate()
         {
-            Vector3 oldScacle = btn.transform.localScale;
-            Transform c = btn.transform.root.transform.Find("BtnClickSoundObj");
+            Vector3 oldScale = btn.transform.localScale;
+            Transform c = btn.transform.root.Find("BtnClickSoundObj");
             if(c == null)
             {
                 c = new GameObject("BtnClickSoundObj", typeof(RectTransform)).transform;
-                c.SetParent(btn.transform.root.transform);
+                c.SetParent(btn.transform.root);
             }
             AudioSource[] sources = c.GetComponents<AudioSource>();
             AudioSource source = null;
@@ -68,7 +68,7 @@ public static class Extend
             {
                 btn.enabled = false;
                 btn.transform.DOPunchScale(clickPunchScale, 0.05f, 10, 1).OnComplete(()=> {
-                    btn.transform.localScale = oldScacle;
+                    btn.transform.localScale = oldScale;
                     btn.enabled = true;
                     event_();
                 } );
@@ -108,8 +108,7 @@ public static class Extend
         if (back)
         {
             Vector2 v2 = new Vector2(p.x, p.y - UnityEngine.Screen.height);
-            TipsManager tipsManager = TipsManager.GetInstance();
-            var node = tipsManager.Mask(2f);
+            var node = TipsManager.GetInstance().Mask(2f);
             transform.DOLocalMove(v2, timeLong).SetEase(Ease.InOutExpo).OnComplete(() => {
                 transform.localPosition = p;
                 node.EndMask();
@@ -118,16 +117,15 @@ public static class Extend
         else
         {
             transform.localPosition = new Vector2(p.x, p.y + UnityEngine.Screen.height);
-            TipsManager tipsManager = TipsManager.GetInstance();
-            var node = tipsManager.Mask(2f);
+            var node = TipsManager.GetInstance().Mask(2f);
             transform.DOLocalMove(p, timeLong).SetEase(Ease.InOutExpo).OnComplete(() => { 
                 transform.localPosition = p;node.EndMask(); end?.Invoke(); });
         }
     }
 
-    public static AnimationHelper AddAnimationEvent(this GameObject obj, AnimationClip clips, Action a)
+    public static AnimationHelper AddAnimationEvent(this GameObject obj, AnimationClip clip, Action a)
     {
-       return AnimationHelper.GetInstance(obj, clips, a);
+       return AnimationHelper.GetInstance(obj, clip, a);
     }
 
     public static void SetOnRedDot(this Transform parent, Sprite sp = null)
@@ -365,7 +363,7 @@ public static class Extend
         }
         PlanTable.ConfigManager.GetInstance();
         int p = (int)item.ItemType;
-        if ((int)item.ItemType <= 17)
+        if (p <= 17)
         {
             PlanTable.Item cnf = extendOfConfig.GetConfigById<PlanTable.Item>(item.ItemId);
             if (cnf != null) { p += cnf.NeedLevel * 10000 + item.ItemId * 100;  }

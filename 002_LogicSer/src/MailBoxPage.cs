@@ -90,7 +90,7 @@ public class MailBoxPage : MonoBehaviour
         {
             _delete.SetRedDotOff();
         }
-        if (_canReceivMailList.Count > 0)
+        if (_canReceiveMailList.Count > 0)
         {
             _get.SetOnRedDot();
         }
@@ -106,7 +106,7 @@ public class MailBoxPage : MonoBehaviour
     void FilterMailData()
     {
         _canDeleteMailList.Clear();
-        _canReceivMailList.Clear();
+        _canReceiveMailList.Clear();
 
         foreach (var mail in ServerData.mailBox)
         {
@@ -114,16 +114,16 @@ public class MailBoxPage : MonoBehaviour
             {
                 _canDeleteMailList.Add(mail);
             }
-            if (CanReceiv(mail))
+            if (CanReceive(mail))
             {
-                _canReceivMailList.Add(mail);
+                _canReceiveMailList.Add(mail);
             }
         }
 
     }
 
     List<LogicSer.Mail> _canDeleteMailList = new List<LogicSer.Mail>();
-    List<LogicSer.Mail> _canReceivMailList = new List<LogicSer.Mail>();
+    List<LogicSer.Mail> _canReceiveMailList = new List<LogicSer.Mail>();
 
     /// <summary>
     /// 是否可以删除
@@ -150,7 +150,7 @@ public class MailBoxPage : MonoBehaviour
     /// </summary>
     /// <param name="mail"></param>
     /// <returns></returns>
-    bool CanReceiv(LogicSer.Mail mail)
+    bool CanReceive(LogicSer.Mail mail)
     {
         if (mail.ItemList.Count == 0)
             return false;
@@ -168,10 +168,10 @@ public class MailBoxPage : MonoBehaviour
     bool MailIsExpired(LogicSer.Mail mail)
     {
         DateTime nowTime = DateTime.Now;
-        DateTime sTime1 = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
-        TimeSpan nTime2 = nowTime - sTime1;
+        DateTime epoch = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
+        TimeSpan sinceEpoch = nowTime - epoch;
 
-        return Convert.ToInt64(mail.EndTime - nTime2.TotalSeconds) <= 0;
+        return Convert.ToInt64(mail.EndTime - sinceEpoch.TotalSeconds) <= 0;
     }
 
     /// <summary>
@@ -216,7 +216,7 @@ public class MailBoxPage : MonoBehaviour
     /// </summary>
     void GetAllAppend()
     {
-        if (_canReceivMailList.Count <= 0)
+        if (_canReceiveMailList.Count <= 0)
         {
             ExtentOfTips.Fly("没有可以领取的附件");
             return;
@@ -224,7 +224,7 @@ public class MailBoxPage : MonoBehaviour
 
         List<string> mailUIDList = new List<string>();
 
-        foreach (var mail in _canReceivMailList)
+        foreach (var mail in _canReceiveMailList)
         {
             mailUIDList.Add(mail.MailId);
         }

@@ -12,9 +12,9 @@ public class MailItem : MonoBehaviour
         if (_mailData == null)
             return;
         DateTime nowTime = DateTime.Now;
-        DateTime sTime1 = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
-        TimeSpan nTime2 = nowTime - sTime1;
-        long time = Convert.ToInt64(_mailData.EndTime - nTime2.TotalSeconds);
+        DateTime epoch = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
+        TimeSpan sinceEpoch = nowTime - epoch;
+        long time = Convert.ToInt64(_mailData.EndTime - sinceEpoch.TotalSeconds);
         //邮件数据
         Utils.Find<Text>(transform, "Title").text = _mailData.Title;
         //已读

@@ -72,7 +72,7 @@ public class BattlePage : MonoBehaviour
                     }
                 }, true
                 );
-        }); ;
+        });
         timeInfo = Utils.Find<Text>(transform, "battle/time");
 
         setBtnEvent();
@@ -224,7 +224,7 @@ public class Broadcast:MonoBehaviour
     {
         EventManager.Singleton.Add("New_Broadcast", PlayBroadcast);
         _textMsg = transform.Find("Message").GetComponent<Text>();
-        _textPosotion = _textMsg.GetComponent<RectTransform>();
+        _textPosition = _textMsg.GetComponent<RectTransform>();
     }
 
     void OnDestroy()
@@ -247,7 +247,7 @@ public class Broadcast:MonoBehaviour
 
     private readonly List<string> _broadcastList = new List<string>();//消息队列
     private string _currentMsg = "";//临时消息
-    RectTransform _textPosotion;//消息文本坐标
+    RectTransform _textPosition;//消息文本坐标
     float _textStart;//开始坐标
     float _textOffset;//偏移量
     private PlayState _playState = PlayState.Stoped;//当前状态
@@ -264,7 +264,7 @@ public class Broadcast:MonoBehaviour
                 {
                     _textOffset -= Time.deltaTime * Speed;
                     var newX = _textStart + _textOffset;
-                    _textPosotion.anchoredPosition = new Vector2(newX, 0);
+                    _textPosition.anchoredPosition = new Vector2(newX, 0);
                 }
                 else
                 {
@@ -277,10 +277,10 @@ public class Broadcast:MonoBehaviour
                 {
                     _currentMsg = _broadcastList[0];
                     _broadcastList.RemoveAt(0);
-                    _textPosotion.anchoredPosition = new Vector2(750, 0);
+                    _textPosition.anchoredPosition = new Vector2(750, 0);
                     _textMsg.text = _currentMsg;
                     _textOffset = 720 + _textMsg.preferredWidth + 60;
-                    _textStart = _textPosotion.anchoredPosition.x - _textOffset;
+                    _textStart = _textPosition.anchoredPosition.x - _textOffset;
                     _playState = PlayState.Playing;
                 }
                 else

@@ -8,22 +8,22 @@ using UnityEngine;
 public static class ResourcesLoader 
 {
 
-    static Dictionary<string, object> prefabsCache = new Dictionary<string, object> { };
+    static Dictionary<string, object> resourceCache = new Dictionary<string, object> { };
     static Dictionary<string, Sprite[]> atlasMap = new Dictionary<string, Sprite[]>();
 
     /// <summary>
     /// 加载一个prefab
     /// </summary>
-    public static Transform LoadPrefab(string path, Action<GameObject> prefab,bool store = true)
+    public static Transform LoadPrefab(string path, Action<GameObject> call,bool store = true)
     {
         GameObject res = Load<GameObject>("prefab_p/" + path, null ,store);
         if (res == null)
         {
             Debug.LogWarning("Not Found Prefab " + path);
-            prefab?.Invoke(res);
+            call?.Invoke(res);
             return null;
         }
-        prefab?.Invoke(res);
+        call?.Invoke(res);
         return res.transform;
     }
 
@@ -36,9 +36,9 @@ public static class ResourcesLoader
     {
         if (atlasMap.ContainsKey(path))
         {
-            var so = atlasMap[path];
-            call?.Invoke(so);
-            return so;
+            var sprites = atlasMap[path];
+            call?.Invoke(sprites);
+            return sprites;
         }
         UnityEngine.U2D.SpriteAtlas res = Load<UnityEngine.U2D.SpriteAtlas>(path, null,store);
         if(res == null)
@@ -99,19 +99,19 @@ public static class ResourcesLoader
     public static T Load<T>(string path, Action<T> call = null, bool store = true) where T : UnityEngine.Object
     {
         object result;
-        if (!(prefabsCache.GetValue(path) is T))
+        if (!(resourceCache.GetValue(path) is T))
         {
-            result = (T)ILRuntimeAdapter.HUResources.Load<T>(path);
+            result = ILRuntimeAdapter.HUResources.Load<T>(path);
             if (result == null) {
                 UnityEngine.Debug.LogWarning("can not find resources ->" + path);
                 return default(T);
             }
             if (store)
-                prefabsCache[path] = result;
+                resourceCache[path] = result;
         }
         else
         {
-            result = prefabsCache[path];
+            result = resourceCache[path];
         }
         T t = result as T;
         call?.Invoke(t);
@@ -121,13 +121,13 @@ public static class ResourcesLoader
     public static bool LoadAll<T>(string path, Action<T[]> call, bool sort = false,bool store = true) where T : UnityEngine.Object
     {
         object result;
-        if (!(prefabsCache.GetValue(path) is T[]))
+        if (!(resourceCache.GetValue(path) is T[]))
         {
-            T[] ts = (T[])ILRuntimeAdapter.HUResources.LoadAll<T>(path);
+            T[] ts = ILRuntimeAdapter.HUResources.LoadAll<T>(path);
             if (ts == null || ts.Length == 0)
             {
                 UnityEngine.Debug.LogWarning("can not find resources ->" + path);
-                return default;
+                return false;
             }
             if (sort)
             {
@@ -162,13 +162,13 @@ public static class ResourcesLoader
                 ts = tts;
             }
             if (store)
-                prefabsCache[path] = ts;
+                resourceCache[path] = ts;
 
             result = ts;
         }
         else
         {
-            result = prefabsCache[path];
+            result = resourceCache[path];
         }
         T[] t = result as T[];
         call?.Invoke(t);
@@ -182,9 +182,9 @@ public static class ResourcesLoader
     public static T[] LoadAll<T>(string path, bool sort = false, bool store = true) where T : UnityEngine.Object
     {
         object result;
-        if(!(prefabsCache.GetValue(path) is T[]))
+        if(!(resourceCache.GetValue(path) is T[]))
         {
-            T[] ts = (T[])ILRuntimeAdapter.HUResources.LoadAll<T>(path);
+            T[] ts = ILRuntimeAdapter.HUResources.LoadAll<T>(path);
             if(ts == null || ts.Length == 0)
             {
                 UnityEngine.Debug.LogWarning("can not find resources ->" + path);
@@ -223,13 +223,13 @@ public static class ResourcesLoader
                 ts = tts;
             }
             if (store)
-                prefabsCache[path] = ts;
+                resourceCache[path] = ts;
 
             result =ts;
         }
         else
         {
-            result = prefabsCache[path];
+            result = resourceCache[path];
         }
         T[] t = result as T[];
         return t;
@@ -258,8 +258,8 @@ public static class ResourcesLoader
 
     public static Sprite GetRoleFrameImage(string name)
     {
-        UnityEngine.U2D.SpriteAtlas so = Load<UnityEngine.U2D.SpriteAtlas>("common_p/role");
-        return so.GetSprite(name);
+        UnityEngine.U2D.SpriteAtlas atlas = Load<UnityEngine.U2D.SpriteAtlas>("common_p/role");
+        return atlas.GetSprite(name);
     }
 
     public static Sprite LoadItemImg(this int itemId)
@@ -274,7 +274,7 @@ public static class ResourcesLoader
 }
 class SrcBean : IComparable<SrcBean>
 {
-    static System.Collections.Generic.Queue<SrcBean> pool = new System.Collections.Generic.Queue<SrcBean>();
+    static Queue<SrcBean> pool = new Queue<SrcBean>();
     public object obj;
     public int nameNum;
     public static SrcBean ReadOne(UnityEngine.Object obj)

@@ -45,7 +45,7 @@ public class SkillSlot : MonoBehaviour
             skillDamageText.text += $"技能伤害{cnf.Power1 + att.Atkmin * cnf.FixPower1 / 100}-{cnf.Power2 + att.Atkmax * cnf.FixPower2 / 100}";
         }
 
-        var net = LogicService.GetInstance();
+        var logic = LogicService.GetInstance();
         lvBtn.gameObject.SetActive(true);
         lvBtn.Btn(() =>
         {
@@ -69,7 +69,7 @@ public class SkillSlot : MonoBehaviour
             TipsManager.GetInstance().ItemShowWindows(need,
                 "升级" + cnf.MagName + "至" + lvCnf.MagName + "需要下列道具", () =>
                 {
-                    net.net.SendAndListen<ReqLevelUpSkill, ResLevelUpSkill>(MsgId.LevelUpSkill,
+                    logic.net.SendAndListen<ReqLevelUpSkill, ResLevelUpSkill>(MsgId.LevelUpSkill,
                         req => { req.SkillId = info.SkillId; }, res =>
                         {
                             foreach (var onPosSkill in ServerData.GetRoleData().OnPosSkill)

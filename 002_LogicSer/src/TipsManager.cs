@@ -25,9 +25,9 @@ public static class ExtentOfTips
         TipsManager.GetInstance().Alert(line, a, maskClose);
     }
 
-    public static void Confirm(this string line, Action a = null, Action cancle = null)
+    public static void Confirm(this string line, Action a = null, Action cancel = null)
     {
-        TipsManager.GetInstance().Confirm(line, a, cancle);
+        TipsManager.GetInstance().Confirm(line, a, cancel);
     }
 }
 
@@ -39,16 +39,16 @@ public class TipsManager
     private string curScene;
     private static int count = 1;
     private static Queue<Text> floatingMsgList = new Queue<Text>();
-    private static Queue<TipsNode> myNode = new Queue<TipsNode>();
+    private static Queue<TipsNode> freeNodes = new Queue<TipsNode>();
 
     public static TipsManager GetInstance()
     {
-        if (instance == null) Awake();
+        if (instance == null) Init();
         instance?.InitAll();
         return instance;
     }
 
-    static void Awake()
+    static void Init()
     {
         instance = new TipsManager();
         tipsPrefab = ResourcesLoader.LoadPrefab("tips/tipPage");
@@ -58,7 +58,7 @@ public class TipsManager
     {
         var scene = SceneManager.GetActiveScene().name;
         if (scene == curScene) return;
-        myNode.Clear();
+        freeNodes.Clear();
         curScene = scene;
     }
 
@@ -67,8 +67,7 @@ public class TipsManager
         Text node;
         if (floatingMsgList.Count == 0)
         {
-            var prefab = UnityEngine.Object.Instantiate(ResourcesLoader.LoadPrefab("tips/floatMsg"), Utils.GetCanvas().transform);
-            node = prefab.GetComponent<Text>();
+            node = UnityEngine.Object.Instantiate(ResourcesLoader.LoadPrefab("tips/floatMsg"), Utils.GetCanvas().transform).GetComponent<Text>();
         }
         else
         {
@@ -99,14 +98,14 @@ public class TipsManager
 
     public void ReturnNode(TipsNode node)
     {
-        myNode.Enqueue(node);
+        freeNodes.Enqueue(node);
     }
 
     private TipsNode getNode()
     {
         TipsNode tipsNode;
-        if (myNode.Count > 0)
-            tipsNode = myNode.Dequeue();
+        if (freeNodes.Count > 0)
+            tipsNode = freeNodes.Dequeue();
         else
         {
             tipsNode = UnityEngine.Object.Instantiate(tipsPrefab, UIManager.GetInstance().transform).gameObject

@@ -46,8 +46,8 @@ public class TopUI : MonoBehaviour
         {
             TipsManager.GetInstance().InputWindows("请输入新名字\n更改需要花费1000元宝", "取个碉堡的名字吧", name =>
             {
-                name.maskWords(out var contrains);
-                if (contrains)
+                name.maskWords(out var contains);
+                if (contains)
                 {
                     "取个名字你也调皮？".Fly();
                     return false;
@@ -78,15 +78,15 @@ public class TopUI : MonoBehaviour
     }
 
 
-    public void SetGoldRateVal(float text)
+    public void SetGoldRateVal(float perMinute)
     {
-        var num = (long) text;
+        var num = (long) perMinute;
         goldRateText.text = "金币:" + num.NumShow() + "/分钟";
     }
 
-    public void SetExpRateVal(float text)
+    public void SetExpRateVal(float perMinute)
     {
-        var num = (long) text;
+        var num = (long) perMinute;
         expRateText.text = "经验:" + num.NumShow() + "/分钟";
     }
 

@@ -183,7 +183,7 @@ public static class UtilsExtend
         return $"{second}秒";
     }
 
-    //特效播放时长（毫秒），没有粒子系统数据，统一按1秒
+    //特效播放时长（毫秒），统一按1秒
     public static float GetParticleSystemPlayLongMills(this Transform t)
     {
         return 1000f;
@@ -319,7 +319,7 @@ public static class UtilsExtend
     }
 
     //去掉所有数字
-    public static string replaceAllDigt(this string s)
+    public static string replaceAllDigit(this string s)
     {
         return Regex.Replace(s, "[0-9]", "");
     }

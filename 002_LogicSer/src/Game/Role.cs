@@ -240,7 +240,7 @@ namespace Game
                             PlaySound(clip);
                         });
                     }
-                    SetRoleName(conf.Name.replaceAllDigt());
+                    SetRoleName(conf.Name.replaceAllDigit());
                     guildName.text = !string.IsNullOrEmpty(info.SummonPersonName) ? info.SummonPersonName.ColorText("green") ?? "" : "";
                 }
                 else
@@ -279,7 +279,7 @@ namespace Game
                     selfRoleImage.sprite = ResourcesLoader.GetRoleFrameImage("p0");
                     bgImage.sprite = ResourcesLoader.GetRoleFrameImage("玩家自身");
                     var fashionCount = info.FashionArray.Count;
-                    if (!OptionPage.disableAllAniamtion)
+                    if (!OptionPage.disableAllAnimation)
                     {
                         for (var index = 0; index < fashionCount; index++)
                         {
@@ -456,7 +456,7 @@ namespace Game
         public void InitHUD(SpawnRole role, BattleInstance m)
         {
             initAll();
-            SetAnimationNoe(!OptionPage.disableAllAniamtion);
+            SetAnimationNoe(!OptionPage.disableAllAnimation);
             manager = m;
 
             InitBattleState(role);
