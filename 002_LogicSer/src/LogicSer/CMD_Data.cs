@@ -141,7 +141,7 @@ namespace LogicSer
 
 		public void Detect(BinaryWriter writer)
 		{
-			writer.Detect(CurPoint == ((int)0));
+			writer.Detect(CurPoint == 0);
 		}
 	
 	}
@@ -189,9 +189,9 @@ namespace LogicSer
 
 		public void Detect(BinaryWriter writer)
 		{
-			writer.Detect(DailyTasks == null || DailyTasks.Count == ((int)0));
-			writer.Detect(WeeklyTasks == null || WeeklyTasks.Count == ((int)0));
-			writer.Detect(WeekLeft == ((int)0));
+			writer.Detect(DailyTasks == null || DailyTasks.Count == 0);
+			writer.Detect(WeeklyTasks == null || WeeklyTasks.Count == 0);
+			writer.Detect(WeekLeft == 0);
 		}
 	
 	}
@@ -219,8 +219,8 @@ namespace LogicSer
 		public void Detect(BinaryWriter writer)
 		{
 			writer.Detect(Url == "");
-			writer.Detect(Port == ((int)0));
-			writer.Detect(Token == ((int)0));
+			writer.Detect(Port == 0);
+			writer.Detect(Token == 0);
 		}
 		
 	}
@@ -241,7 +241,7 @@ namespace LogicSer
 
 		public void Detect(BinaryWriter writer)
 		{
-			writer.Detect(CollectionInfo == null || CollectionInfo.Count == ((int)0));
+			writer.Detect(CollectionInfo == null || CollectionInfo.Count == 0);
 		}
 	}
 
@@ -295,7 +295,7 @@ namespace LogicSer
 
 		public void Detect(BinaryWriter writer)
 		{
-			writer.Detect(CurLv == ((int)0));
+			writer.Detect(CurLv == 0);
 			writer.Detect(StarAttribute == null);
 		}
 	}
@@ -335,8 +335,8 @@ namespace LogicSer
 
 		public void Detect(BinaryWriter writer)
 		{
-			writer.Detect(List == null || List.Count == ((int)0));
-			writer.Detect(Long == ((int)0));
+			writer.Detect(List == null || List.Count == 0);
+			writer.Detect(Long == 0);
 		}
 	}
 
@@ -356,7 +356,7 @@ namespace LogicSer
 
 		public void Detect(BinaryWriter writer)
 		{
-			writer.Detect(CanBuyId == null || CanBuyId.Count == ((int)0));
+			writer.Detect(CanBuyId == null || CanBuyId.Count == 0);
 		}
 	}
 
@@ -427,7 +427,7 @@ namespace LogicSer
 
 		public void Detect(BinaryWriter writer)
 		{
-			writer.Detect(List == null || List.Count == ((int)0));
+			writer.Detect(List == null || List.Count == 0);
 		}
 	}
 
@@ -450,8 +450,8 @@ namespace LogicSer
 
 		public void Detect(BinaryWriter writer)
 		{
-			writer.Detect(SignDay == ((int)0));
-			writer.Detect(List == null || List.Count == ((int)0));
+			writer.Detect(SignDay == 0);
+			writer.Detect(List == null || List.Count == 0);
 		}
 	}
 
@@ -489,7 +489,7 @@ namespace LogicSer
 
 		public void Detect(BinaryWriter writer)
 		{
-			writer.Detect(CurLevel == ((int)0));
+			writer.Detect(CurLevel == 0);
 			writer.Detect(Index == EquipIndex.NoneEquip);
 		}
 	
@@ -553,7 +553,7 @@ namespace LogicSer
 		public void Detect(BinaryWriter writer)
 		{
 			writer.Detect(Succeed == false);
-			writer.Detect(List == null || List.Count == ((int)0));
+			writer.Detect(List == null || List.Count == 0);
 		}
 	
 	}
@@ -593,8 +593,8 @@ namespace LogicSer
 
 		public void Detect(BinaryWriter writer)
 		{
-			writer.Detect(KillMap == null || KillMap.Count == ((int)0));
-			writer.Detect(TakeList == null || TakeList.Count == ((int)0));
+			writer.Detect(KillMap == null || KillMap.Count == 0);
+			writer.Detect(TakeList == null || TakeList.Count == 0);
 		}
 	
 	}
@@ -635,7 +635,7 @@ namespace LogicSer
 
 		public void Detect(BinaryWriter writer)
 		{
-			writer.Detect(Uid == null || Uid.Count == ((int)0));
+			writer.Detect(Uid == null || Uid.Count == 0);
 		}
 	}
 
@@ -658,7 +658,7 @@ namespace LogicSer
 
 		public void Detect(BinaryWriter writer)
 		{
-			writer.Detect(Id == ((int)(0)));
+			writer.Detect(Id == 0);
 			writer.Detect(ShopInfo == "");
 		}
 	}

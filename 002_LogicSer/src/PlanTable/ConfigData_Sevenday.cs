@@ -6,7 +6,7 @@ namespace PlanTable
     {
         public static void Sevenday()
         {
-            // No reader uses the seven-day rewards yet, so the table stays empty.
+            // No reader uses the seven-day rewards, so the table stays empty.
             Dictionary<int, ConfigBase> addTo = new Dictionary<int, ConfigBase>(0);
             classDataMap.Add("Sevenday", addTo);
         }

@@ -6,7 +6,7 @@ namespace PlanTable
     {
         public static void Sign()
         {
-            // No reader uses the sign-in rewards yet, so the table stays empty.
+            // No reader uses the sign-in rewards, so the table stays empty.
             Dictionary<int, ConfigBase> addTo = new Dictionary<int, ConfigBase>(0);
             classDataMap.Add("Sign", addTo);
         }

@@ -13,9 +13,8 @@ namespace PlanTable
 
     // The capacity of 17 matches the entry count. Adding rows only costs a resize.
     Dictionary<int, ConfigBase> dictionary = new Dictionary<int, ConfigBase>(17);
-    // The type is fully qualified because this method's own name hides it here. Each key must
-    // equal its Id, and a repeated key throws. UnlockDesc restates OpenCross, so change both
-    // together.
+    // Each key must equal its Id, and a repeated key throws. UnlockDesc restates OpenCross, so
+    // change both together.
     dictionary.Add(1, new PlanTable.SystemUnlock()
 { Id = 1, name = "邮件系统",  Content = "邮箱内有惊喜",    OpenCross = 6, UnlockDesc = "等级达到6级后解锁" });
 dictionary.Add(2, new PlanTable.SystemUnlock()

@@ -5,10 +5,6 @@ using System;
 
 namespace PlanTable
 {
-	partial class ConfigData
-	{
-	}
-
 	/// <summary>
     /// 展示装备
     /// </summary>
