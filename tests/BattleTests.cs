@@ -124,7 +124,7 @@ public class BattleTests
     // a touch on the map at the cell of server position (x, y)
     private void Touch(int x, int y)
     {
-        Vector3 cell = Battle.GetPostionByXY(x, y), cam = Camera.main.transform.position;
+        Vector3 cell = Battle.GetPositionByXY(x, y), cam = Camera.main.transform.position;
         Player.Pointer(game.Find("WorldSpaceCanvas/eventLayer"), EventTriggerType.PointerClick,
             new Vector2(640 + 100 * (cell.x - cam.x), 360 + 100 * (cell.y - cam.y)));
     }
@@ -346,7 +346,7 @@ public class BattleTests
             // others move; the own role's move notice is left to its own walk
             Vector3 mine = me.transform.localPosition;
             Push("move 731 7 7", $"move {Me} 1 1");
-            Assert.True(Vector3.Distance(Battle.GetPostionByXY(7, 7), mon.transform.localPosition) < 0.001f);
+            Assert.True(Vector3.Distance(Battle.GetPositionByXY(7, 7), mon.transform.localPosition) < 0.001f);
             Assert.Equal(mine, me.transform.localPosition);
 
             game.Server("kind 732 name=李四四 red guild=7:龙城");

@@ -95,12 +95,12 @@ public class BattleInstance : MonoBehaviour
         return UIManager.taskHelper.GetAudioSource();
     }
 
-    public void RemoveBattleByUid(long uid)
+    public void RemoveRoleByUid(long uid)
     {
         RoleMap.Remove(uid);
     }
     
-    public Vector3 GetPostionByXY(int x, int y)
+    public Vector3 GetPositionByXY(int x, int y)
     {
         if (curMapInstance == null)
         {
@@ -140,20 +140,20 @@ public class BattleInstance : MonoBehaviour
 
     private static int animationSpeed = 20;
     private static string skillSrcPath = "skill_p/";
-    public void ClearAllMon(bool kill = false)
+    public void ClearAllRoles(bool kill = false)
     {
         while (queueMsg.Count>0)
         {
             var dataNotify = queueMsg.Dequeue();
             if (dataNotify == null) continue;
-            if (dataNotify != null && dataNotify.DeadRoles.Count>0)
+            if (dataNotify.DeadRoles.Count>0)
             {
                 BattleRoleDead(dataNotify.DeadRoles);
             }
         }
-        foreach (var kv in RoleMap.Values.ToArray())
+        foreach (var role in RoleMap.Values.ToArray())
         {
-            kv.Dead(kill);
+            role.Dead(kill);
         }
 
         firstEnter = true;
@@ -249,7 +249,7 @@ public class BattleInstance : MonoBehaviour
         }
     }
 
-    void DropFunc(bool self,List<Item> dropList, Vector3 startPoint, Vector3 endPoint)
+    void DropFunc(bool killedByMe,List<Item> dropList, Vector3 startPoint, Vector3 endPoint)
     {
         
         if (!gameObject.activeInHierarchy)
@@ -270,14 +270,14 @@ public class BattleInstance : MonoBehaviour
 
                 if (item.ItemId == ServerData.gameExpId)
                 {
-                    if (self)
+                    if (killedByMe)
                     {
                         dropText($"{item.Count} 经验增加");
                     }
 
                     continue;
                 }
-                if (self)
+                if (killedByMe)
                 {
                     dropText(cnf.Name + (item.Count > 1 ? $"* {item.Count}" : "")+"  被发现");
                 }
@@ -376,17 +376,17 @@ public class BattleInstance : MonoBehaviour
         for (int it = 0; it < msgSize; it++)
         {
             var dmg = data.ListOfDmg[it];
-            Role self = RoleMap.GetValue(dmg.Attacker);
-            if (self == null)
+            Role attacker = RoleMap.GetValue(dmg.Attacker);
+            if (attacker == null)
             {
                 continue;
             }
 
             if (dmg.BuffDmg!=null)
             {
-                self.BuffEffect(dmg.BuffDmg);
+                attacker.BuffEffect(dmg.BuffDmg);
                 BattleRoleDead(dmg.BuffDmg.DeadRole);
-                self.FlashRoleStateBar();
+                attacker.FlashRoleStateBar();
                 continue;
             }
             // 技能表
@@ -395,20 +395,20 @@ public class BattleInstance : MonoBehaviour
             {
                 skill = extendOfConfig.GetConfigById<PlanTable.Magic>(1);
             }
-            self.FlashMaxHp(dmg.MaxHp);
-            self.CostMp(dmg.CostMp,dmg.AttackerMp);
-            self.FlashRoleStateBar();
+            attacker.FlashMaxHp(dmg.MaxHp);
+            attacker.CostMp(dmg.CostMp,dmg.AttackerMp);
+            attacker.FlashRoleStateBar();
             
             
             // 技能前摇
-            SkillCastEffect(skill, self.transform.localPosition, () =>
+            SkillCastEffect(skill, attacker.transform.localPosition, () =>
             {
-                self.PlaySkillSound(dmg.UseSkill);
-                Vector3 rangeEffectCenter = self.transform.localPosition;
+                attacker.PlaySkillSound(dmg.UseSkill);
+                Vector3 rangeEffectCenter = attacker.transform.localPosition;
                 bool setRangeEffectCenter = false;
-                for (int id = 0; id < dmg.TargetDmg.Count; id++)
+                for (int i = 0; i < dmg.TargetDmg.Count; i++)
                 {
-                    BattleDamage targetDmg = dmg.TargetDmg[id];
+                    BattleDamage targetDmg = dmg.TargetDmg[i];
                     Role target = RoleMap.GetValue(targetDmg.Uid);
                     if (target == null)
                     {
@@ -425,24 +425,24 @@ public class BattleInstance : MonoBehaviour
                     {
                         if (string.IsNullOrEmpty(skill.Atfirst))// 无前摇
                         {
-                            self.MoveToTarget(target, () =>
+                            attacker.MoveToTarget(target, () =>
                             {
-                                BattleRoleGetHit(skill, target, self, targetDmg);
+                                BattleRoleGetHit(skill, target, attacker, targetDmg);
 
                             });
                         }
                         else
                         {
-                            BattleRoleGetHit(skill, target, self, targetDmg);
+                            BattleRoleGetHit(skill, target, attacker, targetDmg);
                         }
                     }
                     else
                     {
-                        SkillFlyEffect(skill, self.transform.localPosition, target.transform.localPosition,
+                        SkillFlyEffect(skill, attacker.transform.localPosition, target.transform.localPosition,
                             () =>
                             {
                                 // 技能命中
-                                BattleRoleGetHit(skill, target, self, targetDmg);
+                                BattleRoleGetHit(skill, target, attacker, targetDmg);
                             });
                     }
                 }
@@ -466,7 +466,7 @@ public class BattleInstance : MonoBehaviour
         }
     }
 
-    private void BattleRoleGetHit(PlanTable.Magic skill, Role target,Role self, BattleDamage targetDmgVal)
+    private void BattleRoleGetHit(PlanTable.Magic skill, Role target,Role attacker, BattleDamage targetDmgVal)
     {
         SkillHitEffect(skill, target.transform.localPosition);
         // 不恢复
@@ -495,7 +495,7 @@ public class BattleInstance : MonoBehaviour
         target.BuffEffectPlay(targetDmgVal);
 
         // 自己上buff
-        self.BuffSelfEffect(targetDmgVal);
+        attacker.BuffSelfEffect(targetDmgVal);
 
         // 死亡接口中同步了血量，所以在血量改变之后掉死亡接口
         BattleRoleDead(targetDmgVal.DeadRole);
@@ -519,20 +519,20 @@ public class BattleInstance : MonoBehaviour
             }
 
 
-            Role selfRole = FindRoleInMap(deadRole.Belong);
+            Role killerRole = FindRoleInMap(deadRole.Belong);
             // 角色自己死亡提示
             if (deadRole.RoleUid == ServerData.GetRoleUid())
             {
-                if (selfRole!=null)
+                if (killerRole!=null)
                 {
-                    if (selfRole.roleNetBean!=null)
+                    if (killerRole.roleNetBean!=null)
                     {
-                        if (selfRole.roleNetBean.BattleKind.RoleKind == RoleKind.RoleTypePerson)
+                        if (killerRole.roleNetBean.BattleKind.RoleKind == RoleKind.RoleTypePerson)
                         {
                             Chat.ResChat chatMsg = new Chat.ResChat()
                             {
                                 SelfName = "系统".ColorText( "yellow"),
-                                Msg = "<color=red>您被"+selfRole.roleNetBean.BattleKind.RoleName+"击杀了</color>",
+                                Msg = "<color=red>您被"+killerRole.roleNetBean.BattleKind.RoleName+"击杀了</color>",
                                 Time = UtilsExtend.CurTimeOfSeconds(),
                             };
                             ChatService.hisChat_world.Add(chatMsg);
@@ -554,7 +554,7 @@ public class BattleInstance : MonoBehaviour
                         {
                             Utils.Find<Toggle>(UIManager.GetInstance().btnGroup,"battleBtn").isOn = true;
                             ChangeMap(safeMap);
-                            ClearAllMon();
+                            ClearAllRoles();
                             ExtentOfTips.Fly("野外地图死亡自动切换上次安全地图");
                         },true);
                 }
@@ -564,8 +564,8 @@ public class BattleInstance : MonoBehaviour
                 }
             }
             // 如果是自己打的，拿掉落物品
-            bool self = deadRole.Belong == ServerData.GetRoleUid();
-            if (self)
+            bool killedByMe = deadRole.Belong == ServerData.GetRoleUid();
+            if (killedByMe)
             {
                 ServerData.ReadItemChange(deadRole.ItemList,true);
             }
@@ -577,9 +577,9 @@ public class BattleInstance : MonoBehaviour
                 startPosition = deadRoleNode.transform.position;
             }
 
-            if (selfRole != null)
+            if (killerRole != null)
             {
-                DropFunc(self, deadRole.ItemList, startPosition, selfRole.transform.position);
+                DropFunc(killedByMe, deadRole.ItemList, startPosition, killerRole.transform.position);
             }
 
             
@@ -623,7 +623,7 @@ public class BattleInstance : MonoBehaviour
             if (roleNode!=null)
             {
                 roleNode.InitHUD(role,this);
-                roleNode.transform.localPosition= GetPostionByXY(role.Location.X,role.Location.Y);
+                roleNode.transform.localPosition= GetPositionByXY(role.Location.X,role.Location.Y);
             }
             else
             {
@@ -690,7 +690,7 @@ public class BattleInstance : MonoBehaviour
     }
 
     // 释放技能特效
-    public void SkillCastEffect(PlanTable.Magic skill,Vector3 castRole,Action endAction)
+    public void SkillCastEffect(PlanTable.Magic skill,Vector3 castPosition,Action endAction)
     {
         if (OptionPage.skillEffect == false || skill==null || string.IsNullOrEmpty(skill.Atfirst) || mute)
         {
@@ -699,7 +699,7 @@ public class BattleInstance : MonoBehaviour
         }
         
         Role selfRole = FindRoleInMap(ServerData.GetRoleUid());
-        if (selfRole != null && Vector2.Distance(castRole, selfRole.transform.localPosition) > TrackingRange)
+        if (selfRole != null && Vector2.Distance(castPosition, selfRole.transform.localPosition) > TrackingRange)
         {
             endAction?.Invoke();
             return;
@@ -708,7 +708,7 @@ public class BattleInstance : MonoBehaviour
         if (ResourcesLoader.LoadAtlas(skillSrcPath + skill.Atfirst, (list) =>
         {
             Transform cast = getEffectImg();
-            cast.localPosition = castRole;
+            cast.localPosition = castPosition;
             cast.GetComponent<SrcAnimator>().SetClips(list, animationSpeed).setNativeSize(initScaleSize)
                 .OnComplete(() =>
                 {
@@ -810,7 +810,7 @@ public class BattleInstance : MonoBehaviour
     private Role MakeBattleRole(SpawnRole roleInfo, bool first)
     {
         Role role = GetFromRolePool();
-        role.transform.localPosition = GetPostionByXY(roleInfo.Location.X, roleInfo.Location.Y);
+        role.transform.localPosition = GetPositionByXY(roleInfo.Location.X, roleInfo.Location.Y);
         role.InitHUD(roleInfo,this);
         // 非初次进入地图的角色出现特效，避免边界更图时出现大量特效
         if (first==false && roleInfo.BattleKind.RoleKind == RoleKind.RoleTypePerson)
@@ -932,7 +932,7 @@ public class BattleInstance : MonoBehaviour
                         req.CnfMapId = safeMap.Id;
                     },s =>
                     {
-                        ClearAllMon();
+                        ClearAllRoles();
                         Utils.Find<Toggle>(UIManager.GetInstance().btnGroup,"battleBtn").isOn = true;
                         ChangeMap(safeMap);
                         ExtentOfTips.Fly("副本已自动退出");
@@ -941,7 +941,7 @@ public class BattleInstance : MonoBehaviour
             logic.net.RegistFunc<BattleFieldAutoChangeNotify>(MsgId.BattleFieldAutoChangeNotify,
                 n =>
                 {
-                    ClearAllMon();
+                    ClearAllRoles();
                     ChangeMap(extendOfConfig.GetConfigById<PlanTable.Instance>(n.InstanceUid));
                 });
         }
@@ -950,8 +950,8 @@ public class BattleInstance : MonoBehaviour
         Transform drugContent = transform.Find("drugList/Viewport/Content");
         Extend.Btn(transform.Find("drugList/close"), () =>
         {
-            var a = transform.Find("drugList/Viewport").gameObject;
-            a.SetActive(!a.activeSelf);
+            var viewport = transform.Find("drugList/Viewport").gameObject;
+            viewport.SetActive(!viewport.activeSelf);
         },true);
         Image cd = Utils.Find<Image>(transform,"drugList/cd");
         cd.gameObject.SetActive(false);
@@ -961,8 +961,7 @@ public class BattleInstance : MonoBehaviour
             int size = 0;
             for (int t = 0; t < 4; t++)
             {
-                int index = t;
-                int itemId = PlayerCache.RestoreInUnity<int>($"DrugSetting{index}");
+                int itemId = PlayerCache.RestoreInUnity<int>($"DrugSetting{t}");
                 if (itemId == 0)
                 {
                     continue;
@@ -972,8 +971,8 @@ public class BattleInstance : MonoBehaviour
                     {
                         ItemSlot slot = child.GetComponent<ItemSlot>();
 
-                        long numberKind = ServerData.GetItemCountByItemId(itemId);
-                        slot.Show(itemId,numberKind);
+                        long itemCount = ServerData.GetItemCountByItemId(itemId);
+                        slot.Show(itemId,itemCount);
                         Extend.Btn(child, () =>
                         {
                             SocketTcp net = LogicService.GetInstance().net;
@@ -1041,7 +1040,7 @@ public class BattleInstance : MonoBehaviour
         UtilsExtend.OnEvent(Utils.Find<Image>(rolePoolCanvas, "eventLayer").transform, EventTriggerType.PointerClick, (data) =>
         {
             Vector3 hit = Camera.main.ScreenToWorldPoint(getTouch());
-            getTileCenter(hit);
+            moveToTappedTile(hit);
         });
         net1.RegistFunc<BattleMovingErrorNotify>(MsgId.BattleMovingErrorNotify,
             (n) =>
@@ -1050,16 +1049,16 @@ public class BattleInstance : MonoBehaviour
             });
     }
 
-    private void getTileCenter(Vector3 hit)
+    private void moveToTappedTile(Vector3 hit)
     {
-        Vector3Int tileMapCenter = curMapInstance.WorldToCell(hit);
+        Vector3Int targetCell = curMapInstance.WorldToCell(hit);
         // 如果是空格
-        if (curMapInstance.GetSprite(tileMapCenter) == null)
+        if (curMapInstance.GetSprite(targetCell) == null)
         {
             return;
         }
             
-        if (blockMapInstance.GetSprite(tileMapCenter) != null)
+        if (blockMapInstance.GetSprite(targetCell) != null)
         {
             return;
         }
@@ -1072,16 +1071,16 @@ public class BattleInstance : MonoBehaviour
             
         Position rolePosition = role.roleNetBean.Location;
         Vector3Int rolePos = new Vector3Int(rolePosition.X,-rolePosition.Y,0);
-        if (tileMapCenter == rolePos)
+        if (targetCell == rolePos)
         {
             return;
         }
         PositionMark.gameObject.SetActive(true);
-        PositionMark.SetEndPoint(curMapInstance.GetCellCenterLocal(tileMapCenter));
+        PositionMark.SetEndPoint(curMapInstance.GetCellCenterLocal(targetCell));
         PositionMark.SetStartPoint(curMapInstance.GetCellCenterLocal(rolePos));
         PositionMark.FlashPosition();
         
-        pathsFind = FindPath(new Vector2Int(rolePos.x,rolePos.y),new Vector2Int(tileMapCenter.x,tileMapCenter.y));
+        pathsFind = FindPath(new Vector2Int(rolePos.x,rolePos.y),new Vector2Int(targetCell.x,targetCell.y));
         moveChain++;
         TryMove();
     }

@@ -29,7 +29,7 @@ public class GameStart : MonoBehaviour
             ServerData.SetRoleData(info);
             UIManager.GetUI<TopUI>(UIManager.UIType.TopUI).FlashTopStateBar();
             var battle = BattleInstance.GetBattleInstance();
-            battle.ClearAllMon();
+            battle.ClearAllRoles();
             battle.StartBattle();
             LogicService.GetInstance().LoadMails();
         });

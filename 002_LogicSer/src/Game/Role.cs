@@ -39,8 +39,8 @@ namespace Game
 
         public SpawnRole roleNetBean;
 
-        private static float lastMpDrugMills;
-        private static float lastHpDrugMills;
+        private static float lastMpDrugTime;
+        private static float lastHpDrugTime;
 
         private static Color normalColor = UtilsExtend.HexToColor("999999");
 
@@ -50,7 +50,7 @@ namespace Game
 
         private static Color bossColor = UtilsExtend.HexToColor("e2db65");
 
-        private static Color worldBoss = UtilsExtend.HexToColor("e4ff00");
+        private static Color worldBossColor = UtilsExtend.HexToColor("e4ff00");
 
         private static Color DmgColor = new Color(1f, 0f, 0f, 0.5f);
 
@@ -95,7 +95,7 @@ namespace Game
         }
 
 
-        public void SetAnimationNoe(bool active)
+        public void SetAnimationNodes(bool active)
         {
             if (active)
             {
@@ -126,7 +126,7 @@ namespace Game
             }
         }
 
-        public void SetAplah(float a)
+        public void SetAlpha(float a)
         {
             var c = selfRoleImage.color;
             c.a = a;
@@ -174,10 +174,10 @@ namespace Game
                     {
                         if (manager.curMapCnf.Kind == 3 || role.BattleKind.RoleKind == RoleKind.RoleTypeMonster && string.IsNullOrEmpty(role.BattleKind.SummonPersonName))
                         {
-                            LogicService.GetInstance().net.SendAndListen<ReqSelectTarget, ResSelectTarget>(MsgId.SelectTarget, ReqSelectTarget =>
+                            LogicService.GetInstance().net.SendAndListen<ReqSelectTarget, ResSelectTarget>(MsgId.SelectTarget, req =>
                             {
-                                ReqSelectTarget.TargetUid = role.Uid;
-                            }, ResSelectTarget =>
+                                req.TargetUid = role.Uid;
+                            }, res =>
                             {
                                 manager.lastSelectRole?.SetSelect(false);
                                 SetSelect(true);
@@ -189,10 +189,10 @@ namespace Game
                         {
                             ExtentOfTips.Confirm("是否选择" + info.RoleName + "为强制目标？", () =>
                             {
-                                LogicService.GetInstance().net.SendAndListen<ReqSelectTarget, ResSelectTarget>(MsgId.SelectTarget, ReqSelectTarget =>
+                                LogicService.GetInstance().net.SendAndListen<ReqSelectTarget, ResSelectTarget>(MsgId.SelectTarget, req =>
                                 {
-                                    ReqSelectTarget.TargetUid = role.Uid;
-                                }, ResSelectTarget =>
+                                    req.TargetUid = role.Uid;
+                                }, res =>
                                 {
                                     manager.lastSelectRole?.SetSelect(false);
                                     SetSelect(true);
@@ -229,7 +229,7 @@ namespace Game
                             roleName.color = bossColor;
                             break;
                         case 4:
-                            roleName.color = worldBoss;
+                            roleName.color = worldBossColor;
                             break;
 
                     }
@@ -283,8 +283,8 @@ namespace Game
                     {
                         for (var index = 0; index < fashionCount; index++)
                         {
-                            var type = info.FashionArray[index];
-                            var exterior = extendOfConfig.GetConfigById<PlanTable.Exterior>(type);
+                            var exteriorId = info.FashionArray[index];
+                            var exterior = extendOfConfig.GetConfigById<PlanTable.Exterior>(exteriorId);
                             switch (exterior.Type1)
                             {
                                 case 1:
@@ -402,7 +402,7 @@ namespace Game
             {
                 manager.lastSelectRole = null;
             }
-            manager.RemoveBattleByUid(battleRoleUid);
+            manager.RemoveRoleByUid(battleRoleUid);
             battleRoleUid = 0;
         }
 
@@ -432,7 +432,7 @@ namespace Game
 
         public void ShowState(int hp, int hpMax, int mp, int mpMax)
         {
-            float hpPercent = (float)hp / (float)hpMax;
+            float hpPercent = (float)hp / hpMax;
             hpValText.text = string.Format("{0}/{1}", hp, hpMax);
             hpBar.fillAmount = hpPercent;
             if (mpBar.gameObject.activeInHierarchy)
@@ -456,7 +456,7 @@ namespace Game
         public void InitHUD(SpawnRole role, BattleInstance m)
         {
             initAll();
-            SetAnimationNoe(!OptionPage.disableAllAnimation);
+            SetAnimationNodes(!OptionPage.disableAllAnimation);
             manager = m;
 
             InitBattleState(role);
@@ -469,17 +469,17 @@ namespace Game
             {
                 if (manager != null && manager.curMapCnf != null && manager.curMapCnf.Kind == 4)
                 {
-                    int temp1 = 0;
-                    int temp2 = 0;
+                    int mpPercent = 0;
+                    int hpPercent = 0;
                     if (roleNetBean.MaxHp != 0)
                     {
-                        temp2 = roleNetBean.Hp * 100 / roleNetBean.MaxHp;
+                        hpPercent = roleNetBean.Hp * 100 / roleNetBean.MaxHp;
                     }
                     if (roleNetBean.MaxMp != 0)
                     {
-                        temp1 = roleNetBean.Mp * 100 / roleNetBean.MaxMp;
+                        mpPercent = roleNetBean.Mp * 100 / roleNetBean.MaxMp;
                     }
-                    ShowState(temp2, 100, temp1, 100);
+                    ShowState(hpPercent, 100, mpPercent, 100);
                 }
                 else
                 {
@@ -501,32 +501,32 @@ namespace Game
         }
 
 
-        public void CostMp(int mp, int curmp)
+        public void CostMp(int mp, int curMp)
         {
             if (roleNetBean != null)
             {
-                roleNetBean.Mp = curmp;
+                roleNetBean.Mp = curMp;
 
                 //自动喝蓝
                 if (ServerData.GetRoleUid() != roleNetBean.Uid) return;
                 if (((float)(roleNetBean.Mp) / roleNetBean.MaxMp) < OptionPage.mpAutoVal)
                 {
-                    if (Time.realtimeSinceStartup - lastMpDrugMills >= timeGap)
+                    if (Time.realtimeSinceStartup - lastMpDrugTime >= timeGap)
                     {
-                        lastMpDrugMills = Time.realtimeSinceStartup;
+                        lastMpDrugTime = Time.realtimeSinceStartup;
                         for (var i = 0; i < 4; i++)
                         {
                             if (!PlayerCache.HasKey("DrugSetting" + i)) continue;
-                            var item = PlayerCache.RestoreInUnity<int>("DrugSetting" + i);
-                            var temp = ServerData.GetStuffByItemId(item);
-                            if (temp == null || temp.Count == 0) continue;
-                            var itemConf = extendOfConfig.GetConfigById<PlanTable.Item>(item);
+                            var itemId = PlayerCache.RestoreInUnity<int>("DrugSetting" + i);
+                            var stack = ServerData.GetStuffByItemId(itemId);
+                            if (stack == null || stack.Count == 0) continue;
+                            var itemConf = extendOfConfig.GetConfigById<PlanTable.Item>(itemId);
                             if (itemConf.Ac2 > 0 && itemConf.Shape == 0)
                             {
-                                lastMpDrugMills = Time.realtimeSinceStartup;
+                                lastMpDrugTime = Time.realtimeSinceStartup;
                                 LogicService.GetInstance().net.SendAndListen<ReqBattleQuickDrug, ResBattleQuickDrug>(MsgId.BattleQuickDrug, req =>
                                 {
-                                    req.ItemUid = temp.ItemUUID;
+                                    req.ItemUid = stack.ItemUUID;
                                 }, res =>
                                 {
                                     ResourcesLoader.GetSound("喝药", clip =>
@@ -543,7 +543,7 @@ namespace Game
 
         }
 
-        public void TakeDmg(int dmg, bool criticl, int curHp)
+        public void TakeDmg(int dmg, bool critical, int curHp)
         {
             Tween colorTween = null;
             colorTween = selfRoleImage.DOBlendableColor(DmgColor, 0.1f).SetRecyclable(true).OnComplete(() =>
@@ -551,19 +551,19 @@ namespace Game
                 selfRoleImage.color = lastColor;
                 colorTween?.Kill();
             });
-            if (roleNetBean == null || (roleNetBean != null && roleNetBean.BattleKind.RoleKind == RoleKind.RoleTypeMonster))
+            if (roleNetBean == null || roleNetBean.BattleKind.RoleKind == RoleKind.RoleTypeMonster)
             {
                 var mine = manager.FindRoleInMap(ServerData.GetRoleUid());
                 if (mine != null)
                 {
                     if (Vector2.Distance(transform.localPosition, mine.transform.localPosition) <= 7)
                     {
-                        var kind = extendOfConfig.GetConfigById<PlanTable.Monster>(roleNetBean?.BattleKind.MonId ?? 0);
-                        if (kind != null) ResourcesLoader.GetSound("mon/" + kind.DcSound, clip => PlaySound(clip));
+                        var monsterConf = extendOfConfig.GetConfigById<PlanTable.Monster>(roleNetBean?.BattleKind.MonId ?? 0);
+                        if (monsterConf != null) ResourcesLoader.GetSound("mon/" + monsterConf.DcSound, clip => PlaySound(clip));
                     }
                 }
             }
-            DmgTextFloat(dmg, criticl);
+            DmgTextFloat(dmg, critical);
 
             if (roleNetBean != null)
             {
@@ -574,23 +574,23 @@ namespace Game
                 var ifNeed = ((float)(roleNetBean.Hp) / roleNetBean.MaxHp) < OptionPage.hpAutoVal;
                 if (ifNeed)
                 {
-                    if (Time.realtimeSinceStartup - lastHpDrugMills >= timeGap)
+                    if (Time.realtimeSinceStartup - lastHpDrugTime >= timeGap)
                     {
-                        lastHpDrugMills = Time.realtimeSinceStartup;
+                        lastHpDrugTime = Time.realtimeSinceStartup;
                         for (var i = 0; i < 4; i++)
                         {
                             if (!PlayerCache.HasKey("DrugSetting" + i)) continue;
-                            var item = PlayerCache.RestoreInUnity<int>("DrugSetting" + i);
-                            var temp = ServerData.GetStuffByItemId(item);
-                            if (temp == null || temp.Count == 0) continue;
-                            var itemConf = extendOfConfig.GetConfigById<PlanTable.Item>(item);
+                            var itemId = PlayerCache.RestoreInUnity<int>("DrugSetting" + i);
+                            var stack = ServerData.GetStuffByItemId(itemId);
+                            if (stack == null || stack.Count == 0) continue;
+                            var itemConf = extendOfConfig.GetConfigById<PlanTable.Item>(itemId);
                             if (itemConf.Ac > 0 && itemConf.Shape == 0)
                             {
-                                lastHpDrugMills = Time.realtimeSinceStartup;
+                                lastHpDrugTime = Time.realtimeSinceStartup;
 
                                 LogicService.GetInstance().net.SendAndListen<ReqBattleQuickDrug, ResBattleQuickDrug>(MsgId.BattleQuickDrug, req =>
                                 {
-                                    req.ItemUid = temp.ItemUUID;
+                                    req.ItemUid = stack.ItemUUID;
                                 }, res =>
                                 {
                                     ResourcesLoader.GetSound("喝药", clip =>
@@ -608,7 +608,7 @@ namespace Game
 
         public void MakeMoving(Position position, Action endAction = null)
         {
-            var tarPos = manager.GetPostionByXY(position.X, position.Y);
+            var tarPos = manager.GetPositionByXY(position.X, position.Y);
             Tween moveTween = null;
             moveTween = transform.DOLocalMove(tarPos, 0.3f).SetEase(Ease.InOutExpo).SetRecyclable().OnComplete(() =>
                {
@@ -624,10 +624,10 @@ namespace Game
         public void MoveToTarget(Role target, Action afterCall)
         {
             //从他当前的位置移除到对方身上，弹回来，然后播放动画
-            var temp = manager.GetPostionByXY(roleNetBean.Location.X, roleNetBean.Location.Y);
+            var homePos = manager.GetPositionByXY(roleNetBean.Location.X, roleNetBean.Location.Y);
             var targetPos = target.transform.localPosition;
 
-            var nextPos = roleImgRootNode.localPosition + (targetPos - temp).normalized * 10;
+            var nextPos = roleImgRootNode.localPosition + (targetPos - homePos).normalized * 10;
             Tween moveTween = null;
             moveTween = roleImgRootNode.DOLocalMove(nextPos, 0.1f).SetEase(Ease.Linear).SetRecyclable().OnComplete(() =>
             {
@@ -650,10 +650,10 @@ namespace Game
                 if (Vector2.Distance(transform.localPosition, mine.transform.localPosition) > 7) return;
             }
 
-            var audioSouce = manager.GetAudioSource();
-            audioSouce.clip = clip;
-            audioSouce.volume = 0.3f;
-            audioSouce.Play();
+            var audioSource = manager.GetAudioSource();
+            audioSource.clip = clip;
+            audioSource.volume = 0.3f;
+            audioSource.Play();
         }
 
 
@@ -678,11 +678,11 @@ namespace Game
             }
         }
 
-        public void AddMp(int mp, int curmp)
+        public void AddMp(int mp, int curMp)
         {
             if (roleNetBean != null)
             {
-                roleNetBean.Mp = curmp;
+                roleNetBean.Mp = curMp;
             }
             if (mp == 0) return;
             FlyText(string.Format("+{0}", mp), Color.blue);
@@ -703,14 +703,14 @@ namespace Game
             }
             if (roleNetBean == null || roleNetBean.BattleKind.RoleKind == RoleKind.RoleTypeMonster)
             {
-                var kind = extendOfConfig.GetConfigById<PlanTable.Monster>(roleNetBean?.BattleKind.MonId ?? 0);
-                if (kind == null)
+                var monsterConf = extendOfConfig.GetConfigById<PlanTable.Monster>(roleNetBean?.BattleKind.MonId ?? 0);
+                if (monsterConf == null)
                 {
                     ResourcesLoader.GetSound("skill/12011", clip => PlaySound(clip));
                 }
                 else
                 {
-                    ResourcesLoader.GetSound("mon/" + kind.AtkSound, clip => PlaySound(clip));
+                    ResourcesLoader.GetSound("mon/" + monsterConf.AtkSound, clip => PlaySound(clip));
                 }
             }
             else
@@ -720,14 +720,14 @@ namespace Game
         }
 
 
-        private void DmgTextFloat(int dmg, bool critcal)
+        private void DmgTextFloat(int dmg, bool critical)
         {
             if (dmg == 0)
             {
                 FlyText("MISS", Color.gray);
                 return;
             }
-            if (critcal)
+            if (critical)
             {
                 FlyText(string.Format("暴击 -{0}", dmg), Color.yellow);
             }
