@@ -12,8 +12,8 @@ public class Compress
 	public static string CompressString(string str)
 	{
 		var bytes = System.Text.Encoding.UTF8.GetBytes(str);
-		var btv = CompressData(bytes);
-		return Convert.ToBase64String(btv);
+		var compressed = CompressData(bytes);
+		return Convert.ToBase64String(compressed);
 	}
 
 	/// <summary>
@@ -23,8 +23,8 @@ public class Compress
 	/// <returns></returns>
 	public static string DecompressString(string str)
 	{
-		var des = Convert.FromBase64String(str);
-		var bytes = Decompress(des);
+		var compressed = Convert.FromBase64String(str);
+		var bytes = Decompress(compressed);
 		return System.Text.Encoding.UTF8.GetString(bytes);
 	}
 
@@ -41,11 +41,11 @@ public class Compress
 			GZipStream gz = new GZipStream(ms, CompressionMode.Compress, true);
 			gz.Write(data, 0, data.Length);
 			gz.Close();
-			byte[] btv = new byte[ms.Length];
+			byte[] compressed = new byte[ms.Length];
 			ms.Position = 0;
-			ms.Read(btv, 0, btv.Length);
+			ms.Read(compressed, 0, compressed.Length);
 			ms.Close();
-			return btv;
+			return compressed;
 		}
 		catch (System.Exception e)
 		{

@@ -330,13 +330,13 @@ public class TcpNet
 				Buffer.BlockCopy(newBuffer, offset + TCPDataLen, msgIdLen, 0, TCPMsgIdLen);
 				var msgId = BytesToIntLittleEnd(msgIdLen);
 
-				var tmpbytes = new byte[messageSize - TCPMsgIdLen];
-				Buffer.BlockCopy(newBuffer, TCPMsgIdLen + offset + TCPDataLen, tmpbytes, 0, tmpbytes.Length);
+				var body = new byte[messageSize - TCPMsgIdLen];
+				Buffer.BlockCopy(newBuffer, TCPMsgIdLen + offset + TCPDataLen, body, 0, body.Length);
 
-				var task = ReceiveData.GetOne();
-				task.data = needCode && tmpbytes != null && tmpbytes.Length > 0 ? DecryptFromBytes(tmpbytes, key, iv) : tmpbytes;
-				task.MsgId = msgId;
-				receiveQueue.Enqueue(task);
+				var received = ReceiveData.GetOne();
+				received.data = needCode && body != null && body.Length > 0 ? DecryptFromBytes(body, key, iv) : body;
+				received.MsgId = msgId;
+				receiveQueue.Enqueue(received);
 				offset += (messageSize + TCPDataLen - 1);
 				continue;
 			}
