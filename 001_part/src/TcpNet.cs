@@ -86,7 +86,6 @@ public class TcpNet
 
 		CloseAll();
 
-		heartBeat?.Abort();
 		heartBeat = new Thread(() =>
 		{
 			while (true)
@@ -334,7 +333,7 @@ public class TcpNet
 				Buffer.BlockCopy(newBuffer, TCPMsgIdLen + offset + TCPDataLen, body, 0, body.Length);
 
 				var received = ReceiveData.GetOne();
-				received.data = needCode && body != null && body.Length > 0 ? DecryptFromBytes(body, key, iv) : body;
+				received.data = needCode && body.Length > 0 ? DecryptFromBytes(body, key, iv) : body;
 				received.MsgId = msgId;
 				receiveQueue.Enqueue(received);
 				offset += (messageSize + TCPDataLen - 1);
